@@ -48,12 +48,12 @@ namespace PwdPadOCXLib
 		}
 
 		/// <summary>
-		/// Finalize does the teardown, and SuppressFinalize afterwards stops the garbage collector
+		/// Teardown detaches the sinks, and SuppressFinalize afterwards stops the garbage collector
 		/// from running it a second time.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			Teardown();
 			GC.SuppressFinalize(this);
 		}
 	}

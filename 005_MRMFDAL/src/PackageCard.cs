@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using Maticsoft.DBUtility;
 using MRMFMDL;
 using System.Collections.Generic;
 using MRMFDB;
