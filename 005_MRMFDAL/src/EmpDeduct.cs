@@ -540,6 +540,16 @@ namespace MRMFDAL
             strSql.AppendFormat(" where ID={0}", ID);
             return DbHelperSQL.ExecuteSql(strSql.ToString()) > 0;
         }
+
+        /// <summary>
+        /// 更新提成信息：最近days天（days为1时只是今天）的提成记录，总提成重算为办卡提成+消费提成+充值提成
+        /// （其它提成ElseDeduct不计入总提成，显示时另加）。可作为线程池的回调
+        /// </summary>
+        public void UpdateTCXX(object days)
+        {
+            DateTime start = DateTime.Today.AddDays(1 - Convert.ToInt32(days));
+            DbHelperSQL.ExecuteSql("update EmpDeduct set TotalDeduct=iif(BCDeductMoney is null,0,BCDeductMoney)+iif(XfDeductMoney is null,0,XfDeductMoney)+iif(ChongZhiMoney is null,0,ChongZhiMoney) where CreateTime>=?", start);
+        }
         /// <summary>
         /// 获得数据列表
         /// </summary>

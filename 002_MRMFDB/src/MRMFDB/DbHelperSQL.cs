@@ -133,6 +133,14 @@ namespace MRMFDB
         }
 
         /// <summary>
+        /// 执行多条带?参数的SQL语句（values[i]为第i条语句的参数值），实现数据库事务；返回影响的记录数，出错回滚时为0
+        /// </summary>
+        public static int ExecuteOleDbTran(List<string> SQLStringList, List<object[]> values)
+        {
+            return RunTran(SQLStringList, false, values);
+        }
+
+        /// <summary>
         /// 事务中执行：第一条插入后，把后面语句中的'identity'换成新记录的ID；返回该ID，出错回滚时为0
         /// </summary>
         public static int ExecuteSqlTranWithIdentity(List<string> SQLStringList)
@@ -140,7 +148,7 @@ namespace MRMFDB
             return RunTran(SQLStringList, true);
         }
 
-        static int RunTran(List<string> SQLStringList, bool withIdentity)
+        static int RunTran(List<string> SQLStringList, bool withIdentity, List<object[]> values = null)
         {
             using (DbConnection conn = Open())
             using (DbTransaction tran = conn.BeginTransaction())
@@ -149,13 +157,14 @@ namespace MRMFDB
                 {
                     int rows = 0;
                     string identity = null;
-                    foreach (string sql in SQLStringList)
+                    for (int i = 0; i < SQLStringList.Count; i++)
                     {
+                        string sql = SQLStringList[i];
                         if (sql.Trim() == "")
                         {
                             continue;
                         }
-                        rows += JetEngine.Execute(JetEngine.Command(conn, identity == null ? sql : sql.Replace("'identity'", "'" + identity + "'"), tran));
+                        rows += JetEngine.Execute(JetEngine.Command(conn, identity == null ? sql : sql.Replace("'identity'", "'" + identity + "'"), tran, values == null ? new object[0] : values[i]));
                         if (withIdentity && identity == null)
                         {
                             identity = JetEngine.Command(conn, "select last_insert_rowid()", tran).ExecuteScalar().ToString();
