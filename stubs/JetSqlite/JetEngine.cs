@@ -138,6 +138,7 @@ namespace JetSqlite
             parts.Add(code.ToString()); isLiteral.Add(false);
 
             string limit = null;
+            bool ddl = Regex.IsMatch(parts[0], @"^\s*(create|alter)\s+table\b", RegexOptions.IgnoreCase);
             for (int p = 0; p < parts.Count; p++)
             {
                 if (isLiteral[p])
@@ -157,6 +158,11 @@ namespace JetSqlite
                 s = Regex.Replace(s, @"\bdelete\s*\*\s*from\b", "delete from", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"\bright\s*\(", "jet_right(", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"\b(\w+)\s+AUTOINCREMENT\s+primary\s+key", "$1 integer primary key autoincrement", RegexOptions.IgnoreCase);
+                if (ddl)
+                {
+                    // A memo is text: SQLite would keep '007' in it as the number 7.
+                    s = Regex.Replace(s, @"\bmemo\b", "text", RegexOptions.IgnoreCase);
+                }
                 // Jet joins strings with +; SQLite would add them as numbers.
                 if (p + 1 < parts.Count && IsText(parts[p + 1]))
                 {
