@@ -3,38 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using MRMFDAL;
-using MRMFMDL;
-using FastReport;
 using MRMFDB;
-using QuadaDor.Car;
-using System.Net.NetworkInformation;
-using System.Management;
-using System.Media;
-using QuadaDor.LIP;
 
 using QuadaDor.zhifu;
-using MidaLix.DB2;
-using ThoughtWorks.QRCode.Codec;
-
-using System.Drawing.Imaging;
-using QuadaDor;
-using QuadaDor.ygbk;
-
-using albero.Help;
-
-using DevExpress.XtraEditors.Repository;
-using QuadaDor.uc;
-using QuadaDor.Common;
-using System.Data.SqlClient;
-using QuadaDor.nongfardterminal;
-using albero.Help.WxxqHelp;
-using QuadaDor.VIP;
 using MidaLix.WSLib;
-using ChnCharInfo;
 using Com.Alipay;
 
 
@@ -95,7 +69,7 @@ namespace QuadaDor
                                 send.Accepter = dt.Rows[i]["GuKeName"].ToString();
                                 send.FaSongWay = "网关发送";
                                 send.DuanXinLeiXing = "预约";
-                                send.Creater = Frm_MainForm.LoginName;
+                                send.Creater = FrmRellMain.LoginName;
                                 send.CreateTime = DateTime.Now;
 
 
@@ -225,7 +199,7 @@ namespace QuadaDor
                             send.Accepter = dtVip.Rows[i]["VipName"].ToString();
                             send.FaSongWay = "网关发送";
                             send.DuanXinLeiXing = "生日";
-                            send.Creater = Frm_MainForm.LoginName;
+                            send.Creater = FrmRellMain.LoginName;
                             send.CreateTime = DateTime.Now;
 
                             // Marked before sending, as with appointments. A failed send is logged
@@ -889,13 +863,13 @@ namespace QuadaDor
         {
 
             Microsoft.Win32.RegistryKey retkey = Microsoft.Win32.Registry.CurrentUser;
-            Microsoft.Win32.RegistryKey software = retkey.OpenSubKey("SOFTWARE", true);
+            Microsoft.Win32.RegistryKey software = retkey.CreateSubKey("SOFTWARE");
 
 
 
-            Microsoft.Win32.RegistryKey mykey = software.OpenSubKey("JJLogin_Time");
+            Microsoft.Win32.RegistryKey mykey = software.CreateSubKey("JJLogin_Time");
 
-            string regLogin = mykey.GetValue("本次登录时间").ToString();
+            string regLogin = (mykey.GetValue("本次登录时间") ?? DateTime.Now).ToString();
 
 
 

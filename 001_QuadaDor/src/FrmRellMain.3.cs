@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using MRMFDAL;
 using MRMFDB;
-using Microsoft.Win32;
 using System.Diagnostics;
-using albero.Model;
-using MFSoftPro.BackUpService;
+using QuadaDor.BackUpService;
 using System.Threading;
-using MFSoftPro.Frm_LQB;
+using Shortcut = MRMFDAL.Shortcut;
 namespace QuadaDor
 {
     public partial class FrmRellMain : Form
@@ -108,7 +105,8 @@ namespace QuadaDor
         public void OpenForm(string formname)
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
-            Form myfrmobj = (Form)assembly.CreateInstance(formname);
+            // The Tag names keep the program's former namespace MFSoftPro; the screens are in QuadaDor.
+            Form myfrmobj = (Form)assembly.CreateInstance(formname.Replace("MFSoftPro.", "QuadaDor."));
             myfrmobj.BackgroundImageLayout = ImageLayout.Stretch;
             myfrmobj.KeyDown += new KeyEventHandler(Frm_KeyDown);
             myfrmobj.KeyPreview = true;
@@ -266,7 +264,7 @@ namespace QuadaDor
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
                         string Str = "Insert into EmpDeduct(EmpCode,DeductCode,TotalDeduct,CardDeduct,bcdeductmoney,salededuct,xfDeductMoney,Elsededuct,deductNote,Createid"
-                           + ",createname,createTime) Values('" + dr["EmpCode"].ToString().Trim().Replace("'", "''") + "','',0,'办卡提成',0,'消费提成',0,'0','','" + (Frm_MainForm.LoginID + "").Replace("'", "''") + "','" + (Frm_MainForm.LoginName + "").Replace("'", "''") + "','" + DateTime.Now.ToString() + "')";
+                           + ",createname,createTime) Values('" + dr["EmpCode"].ToString().Trim().Replace("'", "''") + "','',0,'办卡提成',0,'消费提成',0,'0','','" + (FrmRellMain.LoginID + "").Replace("'", "''") + "','" + (FrmRellMain.LoginName + "").Replace("'", "''") + "','" + DateTime.Now.ToString() + "')";
                         suilist.Add(Str);
                     }
                 }
@@ -470,7 +468,7 @@ namespace QuadaDor
             if (Comment.IsWangluoban)
             {
                 string kahao = txtVipCardNum.Text.Trim();
-                QuadaDor.Webvip.VipInfo webvip = null;
+                Wangluoset.Webvip.VipInfo webvip = null;
                 wanghelper.Selvipbykahao(kahao, out webvip, 0);
                 if (webvip == null)
                 {
@@ -735,7 +733,6 @@ namespace QuadaDor
         {
             if (istimeerror)
             {
-                System.Windows.Forms.Application.Exit();
                 return;
             }
             if (System.DateTime.Now.DayOfWeek == DayOfWeek.Sunday)

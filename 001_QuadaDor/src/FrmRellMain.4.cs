@@ -1,23 +1,13 @@
 using MRMFDAL;
-using MFSoftPro.DCReader;
-using MFSoftPro.ExportReport;
-using MFSoftPro.Pay.Wechat;
-using MFSoftPro.UsersControls;
-using MFSoftPro.ZhiJiePrint;
+using QuadaDor.ExportReport;
+using QuadaDor.ZhiJiePrint;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.IO;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using launder.dqUserControl;
-using launder.global;
-using MFSoftPro.Bll;
 using QuadaDor.Push;
-using MFSoftPro.ReportFile;
-using MFSoftPro.Reader;
+using Webvip = Wangluoset.Webvip;
 
 namespace QuadaDor
 {
@@ -124,8 +114,8 @@ namespace QuadaDor
                 // The slip number is the current time to the second. Two checkouts in the same
                 // second get the same number.
                 shortcut.XiaoFeiDanHao = DateTime.Now.ToString("yyyyMMddhhmmss");
-                shortcut.YuanGongID = Frm_MainForm.LoginID;
-                shortcut.YuanGongName = Frm_MainForm.LoginName;
+                shortcut.YuanGongID = FrmRellMain.LoginID;
+                shortcut.YuanGongName = FrmRellMain.LoginName;
                 int count = shortcutDal.SanKeXiaoFei(shortcut);
                 if (count > 0)
                 {
@@ -209,8 +199,8 @@ namespace QuadaDor
                 shortcut.XiaoFeiType = "0";
                 shortcut.XiaoFeiXiangMu = ucXFXM.RellValueText.Trim();
                 shortcut.XiaoFeiDanHao = DateTime.Now.ToString("yyyyMMddhhmmss");
-                shortcut.YuanGongID = Frm_MainForm.LoginID;
-                shortcut.YuanGongName = Frm_MainForm.LoginName;
+                shortcut.YuanGongID = FrmRellMain.LoginID;
+                shortcut.YuanGongName = FrmRellMain.LoginName;
                 if (double.Parse(txtMoney.Text.Trim()) > 0)
                 {
                     // The chip is debited before the online update and the local record. If either
@@ -364,7 +354,7 @@ namespace QuadaDor
             mdlsend.Accepter = GetVipName;
             mdlsend.FaSongWay = "网关发送";
             mdlsend.DuanXinLeiXing = "消费";
-            mdlsend.Creater = Frm_MainForm.LoginName;
+            mdlsend.Creater = FrmRellMain.LoginName;
             mdlsend.CreateTime = DateTime.Now;
             #region 联网推送会员消费短信
             // Only the exact Remark "联网方式(SX)" selects gateway sending. Any other value uses the
@@ -417,7 +407,7 @@ namespace QuadaDor
             mdlsend.Accepter = GetVipName;
             mdlsend.FaSongWay = "网关发送";
             mdlsend.DuanXinLeiXing = "消费";
-            mdlsend.Creater = Frm_MainForm.LoginName;
+            mdlsend.Creater = FrmRellMain.LoginName;
             mdlsend.CreateTime = DateTime.Now;
             #region 联网推送会员消费短信
             if (GongGongData.Remark == "联网方式(SX)")
@@ -838,7 +828,7 @@ namespace QuadaDor
             mdlsend.Accepter = "";
             mdlsend.FaSongWay = "网关发送";
             mdlsend.DuanXinLeiXing = "生日祝福";
-            mdlsend.Creater = Frm_MainForm.LoginName;
+            mdlsend.Creater = FrmRellMain.LoginName;
             mdlsend.CreateTime = DateTime.Now;
             #region 联网推送会员消费短信
             // Gateway mode sends the whole list in one bulk call. Modem mode queues each number

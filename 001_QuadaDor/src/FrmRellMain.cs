@@ -3,19 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Linq;
-using System.Media;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using launder;
-using MFSoftPro.Webvip;
 using MRMFDAL;
 using MRMFDB;
-using MRMFMDL;
-using albero.BLL;
-using albero.Model;
+using GoodStock = Wangluoset.Webvip.GoodStock;
+using Shortcut = MRMFDAL.Shortcut;
 using Timer = System.Windows.Forms.Timer;
 
 namespace QuadaDor
@@ -398,7 +393,7 @@ namespace QuadaDor
 
             //检测库存不足
             List<MRMFMDL.GoodsInfo> goodss = dalgoods.Return_GoodsInfos();
-            List<GoodsHaveNum> addBuyCancels = dalcancel.Return_BuyCancels();
+            List<MRMFMDL.GoodsHaveNum> addBuyCancels = dalcancel.Return_BuyCancels();
             string mesageGood = "";
             for (int i = 0; i < addBuyCancels.Count; i++)
             {
@@ -514,7 +509,7 @@ namespace QuadaDor
                     for (; nowtime1 < nowtime2; nowtime1 = nowtime1.AddDays(1))
                     {
 
-                        DianBill danbill = zonghepl.InitialTreeview(nowtime1);
+                        MRMFMDL.DianBill danbill = zonghepl.InitialTreeview(nowtime1);
                         danbill.Dianma = Comment.DianDiama;
                         danbill.Dianming = Comment.DianMing;
                         danbill.Luming = Comment.LuMing;
@@ -526,14 +521,14 @@ namespace QuadaDor
                     }
                 }
 
-                List<DianBill> listbill = new List<DianBill>();
+                List<MRMFMDL.DianBill> listbill = new List<MRMFMDL.DianBill>();
                 DataTable dtb = dal.GetList("State ='未上传'").Tables[0];
                 if (dtb != null && dtb.Rows.Count > 0)
                 {
                     StringBuilder ids = new StringBuilder();
                     for (int i = 0; i < dtb.Rows.Count; i++)
                     {
-                        DianBill danbill = dal.DataRowToModel(dtb.Rows[i]);
+                        MRMFMDL.DianBill danbill = dal.DataRowToModel(dtb.Rows[i]);
                         listbill.Add(danbill);
                         ids.Append(danbill.ID.ToString() + ",");
                     }

@@ -1,12 +1,4 @@
-using MFSoftPro.Dao;
-using MFSoftPro.Print;
-using MFSoftPro.RequestDao;
-using System.IO.Ports;
-using System.Management;
-using System.Media;
-using System.Web;
 using System.Windows.Forms;
-using WebServer.Web.Entity.Message;
 
 namespace QuadaDor
 {

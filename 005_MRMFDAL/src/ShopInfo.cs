@@ -15,6 +15,24 @@ namespace MRMFDAL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 增加一条数据（门店设置）
+		/// </summary>
+		public int Add(MRMFMDL.ShopInfo model)
+		{
+			return DbHelperSQL.ExecuteSql("insert into ShopInfo(ShopName,ShopAddress,ShopTel,CustomerInfo,Kahaomoren,PrintCount,IsPrint,Remark,CreateID,CreateName,CreateTime) values (?,?,?,?,?,?,?,?,?,?,?)",
+				model.ShopName, model.ShopAddress, model.ShopTel, model.CustomerInfo, model.Kahaomoren, model.PrintCount, model.IsPrint, model.Remark, model.CreateID, model.CreateName, model.CreateTime);
+		}
+
+		/// <summary>
+		/// 更新一条数据（门店设置）
+		/// </summary>
+		public bool Update(MRMFMDL.ShopInfo model)
+		{
+			return DbHelperSQL.ExecuteSql("update ShopInfo set ShopName=?,ShopAddress=?,ShopTel=?,CustomerInfo=?,Kahaomoren=?,PrintCount=?,IsPrint=?,Remark=? where ID=?",
+				model.ShopName, model.ShopAddress, model.ShopTel, model.CustomerInfo, model.Kahaomoren, model.PrintCount, model.IsPrint, model.Remark, model.ID) > 0;
+		}
+
+		/// <summary>
 		/// 更新门店的标识
 		/// </summary>
 		public bool Update(int ID, string SignID)

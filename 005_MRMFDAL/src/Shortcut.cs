@@ -48,6 +48,20 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
+		/// 计次卡快捷消费：记一条快捷消费，会员卡剩余次数减去times，消费次数加一，记下消费时间（同一事务）
+		/// </summary>
+		public int JiCiXiaoFei(MRMFMDL.Shortcut model, string KaHao, int times)
+		{
+			List<string> sqls = new List<string>();
+			List<object[]> values = new List<object[]>();
+			sqls.Add(InsertSql);
+			values.Add(InsertValues(model));
+			sqls.Add("update VipInfo set CardTimes=iif(CardTimes is null,0,CardTimes)-?,ExpenseTimes=iif(ExpenseTimes is null,0,ExpenseTimes)+1,LastTime=? where CardNum=? and IsLoss<>'退卡'");
+			values.Add(new object[] { times, model.XiaoFeiTime, KaHao });
+			return DbHelperSQL.ExecuteOleDbTran(sqls, values);
+		}
+
+		/// <summary>
 		/// 外店卡余额同步：记一条快捷消费（或充值），会员卡余额改为卡内余额（同一事务）
 		/// </summary>
 		public int HuiYuanXiaoFei(MRMFMDL.Shortcut model, string XiaoFeiHouYue, string KaHao)

@@ -15,6 +15,30 @@ namespace MRMFDAL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 是否已有这个项目
+		/// </summary>
+		public bool Exists(string XiangMuTitle)
+		{
+			return DbHelperSQL.Exists("select count(1) from XiaoFeiXiangMu where XiangMuTitle=?", XiangMuTitle);
+		}
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public int Add(MRMFMDL.XiaoFeiXiangMu model)
+		{
+			return DbHelperSQL.ExecuteSql("insert into XiaoFeiXiangMu(XiangMuTitle,Remark) values (?,?)", model.XiangMuTitle, model.Remark);
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(int ID)
+		{
+			return DbHelperSQL.ExecuteSql("delete from XiaoFeiXiangMu where ID=?", ID) > 0;
+		}
+
+		/// <summary>
 		/// 获得数据列表
 		/// </summary>
 		public DataSet GetList(string strWhere)
