@@ -1,4 +1,3 @@
-using SeldeNiaPro;
 using System;
 using System.Threading;
 using System.Windows.Forms;
