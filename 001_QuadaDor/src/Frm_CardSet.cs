@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using MRMFDAL;
-using MRMFMDL;
-using DevExpress.XtraEditors;
-using System.Data.SqlClient;
 
 namespace QuadaDor
 {
@@ -31,8 +26,8 @@ namespace QuadaDor
                 mdldisc.GoodsRebate = Convert.ToDecimal(CZnudGoods.Text.Trim());
                 mdldisc.ServeRebate = Convert.ToDecimal(CZnudServer.Value);
                 mdldisc.CzDeduct = nudcz.Value;
-                mdldisc.CreateName = Frm_MainForm.LoginName;
-                mdldisc.CreateID = Frm_MainForm.LoginID;
+                mdldisc.CreateName = FrmRellMain.LoginName;
+                mdldisc.CreateID = FrmRellMain.LoginID;
                 // Set on every call, so an update also rewrites the creation time and creator.
                 mdldisc.CreateTime = System.DateTime.Now;
                 mdldisc.ChongZhiTiChengCZK = Convert.ToDecimal(numChongZhiChuZhe.Value);
@@ -52,8 +47,8 @@ namespace QuadaDor
                 mdltimes.UseTimes = nudJCUse.Value;
                 mdltimes.JcDeduct = nudjc.Value;
                 mdltimes.TiCjsfs = cmbtimes.SelectedIndex;
-                mdltimes.CreateID = Frm_MainForm.LoginID;
-                mdltimes.CreateName = Frm_MainForm.LoginName;
+                mdltimes.CreateID = FrmRellMain.LoginID;
+                mdltimes.CreateName = FrmRellMain.LoginName;
                 mdltimes.CreateTime = System.DateTime.Now;
                 mdltimes.XiaoFeiTiCheng = Convert.ToDecimal(numChongZhiJiCi.Value);
             }
@@ -65,8 +60,8 @@ namespace QuadaDor
                 mdlgrant.GoodsRebate = nudzkGoods.Value;
                 mdlgrant.ServeRebate = nudZKSer.Value;
                 mdlgrant.ZkDeduct = nudzkDeduct.Value;
-                mdlgrant.CreateID = Frm_MainForm.LoginID;
-                mdlgrant.CreateName = Frm_MainForm.LoginName;
+                mdlgrant.CreateID = FrmRellMain.LoginID;
+                mdlgrant.CreateName = FrmRellMain.LoginName;
                 mdlgrant.CreateTime = System.DateTime.Now;
                 mdlgrant.ChongZhiTCzkk = Convert.ToDecimal(this.numChongZhiZengKuai.Value);
                 mdlgrant.TiCjsfs = this.cmbZk.SelectedIndex;
@@ -85,8 +80,8 @@ namespace QuadaDor
                 mdlinte.JfDeduct = nudjf.Value;
                 mdlinte.TiCjsfs = this.cmbJf.SelectedIndex;
                 mdlinte.ServeMoney = JFnudsermoney.Value;
-                mdlinte.CreateID = Frm_MainForm.LoginID;
-                mdlinte.CreateName = Frm_MainForm.LoginName;
+                mdlinte.CreateID = FrmRellMain.LoginID;
+                mdlinte.CreateName = FrmRellMain.LoginName;
                 mdlinte.CreateTime = System.DateTime.Now;
             }
             if (this.tabControl1.SelectedIndex == 4)
@@ -97,8 +92,8 @@ namespace QuadaDor
                 mdlplgc.CzDeduct = nudTCChongZhiDeduct.Value;
                 mdlplgc.GoodsRebate = nudTCGoodsRebate.Value;
                 mdlplgc.ServeRebate = nudTCServerRebate.Value;
-                mdlplgc.CreateID = Frm_MainForm.LoginID;
-                mdlplgc.CreateName = Frm_MainForm.LoginName;
+                mdlplgc.CreateID = FrmRellMain.LoginID;
+                mdlplgc.CreateName = FrmRellMain.LoginName;
                 mdlplgc.CreateTime = System.DateTime.Now;
                 mdlplgc.TiCjsfs = this.cmbtc.SelectedIndex;
                 mdlplgc.MeiRongRebate = (int)this.tcMeiRongZK.Value;
@@ -108,10 +103,10 @@ namespace QuadaDor
                 // The item list is rebuilt from the grid on every call, so the saved items always
                 // match the grid rows exactly. Each row needs all five cells set, and UseTimes and
                 // ValidTime must be integer text, or int.Parse throws.
-                List<PackageItems> items = new List<PackageItems>();
+                List<MRMFMDL.PackageItems> items = new List<MRMFMDL.PackageItems>();
                 foreach (DataGridViewRow row in dgvMainServers.Rows)
                 {
-                    mdlitem = new PackageItems();
+                    mdlitem = new MRMFMDL.PackageItems();
                     mdlitem.ItemsCode = row.Cells["ItemsCode"].Value.ToString();
                     mdlitem.ItemsName = row.Cells["ItemsName"].Value.ToString();
                     mdlitem.ItemsNote = row.Cells["ItemsNote"].Value.ToString();

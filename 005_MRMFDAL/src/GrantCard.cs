@@ -50,6 +50,39 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public MRMFMDL.GrantCard GetModel(int ID)
+		{
+			DataSet ds = DbHelperSQL.Query("select * from GrantCard where ID=?", ID);
+			if (ds.Tables[0].Rows.Count == 0)
+			{
+				return null;
+			}
+			DataRow row = ds.Tables[0].Rows[0];
+			MRMFMDL.GrantCard model = new MRMFMDL.GrantCard();
+			model.ID = Convert.ToInt32(row["ID"]);
+			model.CardName = row["CardName"].ToString();
+			model.CreateMoney = row["CreateMoney"] as decimal?;
+			model.GoodsRebate = row["GoodsRebate"] as decimal?;
+			model.ServeRebate = row["ServeRebate"] as decimal?;
+			model.GrantMoney = row["GrantMoney"] as decimal?;
+			model.ZkDeduct = row["ZkDeduct"] as decimal?;
+			model.ChongZhiTCzkk = row["ChongZhiTCzkk"] as decimal?;
+			model.GrantNote = row["GrantNote"].ToString();
+			model.MeiRongRebate = row["MeiRongRebate"] as int?;
+			model.TangRanRebate = row["TangRanRebate"] as int?;
+			model.QiTaRebate = row["QiTaRebate"] as int?;
+			model.DingJiaRebate = row["DingJiaRebate"] as int?;
+			model.Remark = row["Remark"].ToString();
+			model.CreateID = row["CreateID"].ToString();
+			model.CreateName = row["CreateName"].ToString();
+			model.CreateTime = row["CreateTime"] as DateTime?;
+			model.TiCjsfs = row["TiCjsfs"] as int? ?? 0;
+			return model;
+		}
+
+		/// <summary>
 		/// 获得数据列表
 		/// </summary>
 		public DataSet GetList(string strWhere)

@@ -47,6 +47,33 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public MRMFMDL.TimesCard GetModel(int ID)
+		{
+			DataSet ds = DbHelperSQL.Query("select * from TimesCard where ID=?", ID);
+			if (ds.Tables[0].Rows.Count == 0)
+			{
+				return null;
+			}
+			DataRow row = ds.Tables[0].Rows[0];
+			MRMFMDL.TimesCard model = new MRMFMDL.TimesCard();
+			model.ID = Convert.ToInt32(row["ID"]);
+			model.CardName = row["CardName"].ToString();
+			model.CreateMoney = row["CreateMoney"] as decimal?;
+			model.ServeInfo = row["ServeInfo"].ToString();
+			model.UseTimes = row["UseTimes"] as decimal?;
+			model.XiaoFeiTiCheng = row["XiaoFeiTiCheng"] as decimal?;
+			model.JcDeduct = row["JcDeduct"] as decimal?;
+			model.TimesNote = row["TimesNote"].ToString();
+			model.CreateID = row["CreateID"].ToString();
+			model.CreateName = row["CreateName"].ToString();
+			model.CreateTime = row["CreateTime"] as DateTime?;
+			model.TiCjsfs = row["TiCjsfs"] as int? ?? 0;
+			return model;
+		}
+
+		/// <summary>
 		/// 获得数据列表
 		/// </summary>
 		public DataSet GetList(string strWhere)
