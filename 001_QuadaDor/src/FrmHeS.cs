@@ -1,5 +1,3 @@
-using MRMFDAL;
-using MRMFMDL;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -44,7 +42,7 @@ namespace QuadaDor
             cmbYg1.DisplayMember = "EmpName";
             cmbYg1.ValueMember = "EmpCode";
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat(" a.ID={0}", ID);
+            sb.AppendFormat(" and a.ID={0}", ID);
 
             DataSet dse = new MRMFDAL.SaleDetail().GetListTC(sb.ToString(), 1);
             // Unless exactly one row matches, only the captions show and both lists stay empty.

@@ -243,10 +243,12 @@ namespace QuadaDor
 
         private void 口碑兑换ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            new Koubeibi.FrmKoubeibiShop().ShowDialog();
         }
 
         private void 提成核算ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            new FrmHeSList().ShowDialog();
         }
 
         private void 库存设置ToolStripMenuItem1_Click(object sender, EventArgs e)

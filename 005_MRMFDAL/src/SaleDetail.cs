@@ -935,7 +935,7 @@ namespace MRMFDAL
 			StringBuilder strSql = new StringBuilder();
 			if (lx == 1)
 			{
-				strSql.Append(" select a.ID,a.ClientName,a.CardNum,a.ClientTel,a.ItemsName,a.ItemsCode,a.SaleAmount,a.ItemsRebate,a.ShouldMoney,a.sfDeduct as Tic,a.AppointName as xingm,a.AppointPerson as code,c.SortCode,a.CreateTime,'0' as HeSje,iif(a.IsZhiDingSf=1,'是','否') as zd from (select a.*,b.CreateTime FROM SaleDetail a left join SaleMain b on a.SaleNum=b.SaleNum) a left join (select SortCode,GoodsCode as ItemsCode from goodsInfo union all\r\nselect ServeSort as SortCode, ServeCode as ItemsCode from ServeInfo) c\r\n on a.ItemsCode = c.ItemsCode where a.ID not in (select DetailId from DeductLog where HeSLX=1)\r\n");
+				strSql.Append(" select a.ID,a.ClientName,a.CardNum,a.ClientTel,a.ItemsName,a.ItemsCode,a.SaleAmount,a.ItemsRebate,a.ShouldMoney,a.sfDeduct as Tic,a.AppointName as xingm,a.AppointPerson as code,c.SortCode,a.CreateTime,'0' as HeSje,iif(a.IsZhiDingSf=1,'是','否') as zd,a.SaleNum,a.SfDeduct,a.ZlDeduct,a.AppointPerson,a.AppointName,a.ZlSer,a.ZlSerName from (select a.*,b.CreateTime FROM SaleDetail a left join SaleMain b on a.SaleNum=b.SaleNum) a left join (select SortCode,GoodsCode as ItemsCode from goodsInfo union all\r\nselect ServeSort as SortCode, ServeCode as ItemsCode from ServeInfo) c\r\n on a.ItemsCode = c.ItemsCode where a.ID not in (select DetailId from DeductLog where HeSLX=1)\r\n");
 			}
 			else if (lx == 2)
 			{

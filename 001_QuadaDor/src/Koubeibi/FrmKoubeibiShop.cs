@@ -124,7 +124,7 @@ namespace QuadaDor.Koubeibi
                     MessageBox.Show("卡号不能为空！");
                     return;
                 }
-                QuadaDor.Webvip.VipInfo webresult = null;
+                Wangluoset.Webvip.VipInfo webresult = null;
                 wanghelper.Selvipbykahao(kahao, out webresult, 0);
                 if (webresult == null)
                 {
