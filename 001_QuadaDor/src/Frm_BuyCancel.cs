@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using MRMFDAL;
-using MRMFMDL;
-using DevExpress.XtraEditors;
 namespace QuadaDor
 {
     public partial class Frm_BuyCancel : Form
@@ -285,8 +281,8 @@ namespace QuadaDor
                 mdlcancel.CancelNote = txtNote.Text.Trim();
                 mdlcancel.FactCancel = nudMoney.Value;
                 mdlcancel.SuppCode = GetSuppCode.Trim();
-                mdlcancel.CreateID = Frm_MainForm.LoginID;
-                mdlcancel.CreateName = Frm_MainForm.LoginName;
+                mdlcancel.CreateID = FrmRellMain.LoginID;
+                mdlcancel.CreateName = FrmRellMain.LoginName;
                 mdlcancel.CreateTime = System.DateTime.Now;
                 mdlcancel.GoodsCode = cmbName.SelectedValue.ToString();
                 mdlcancel.GoodsBuyNum = this.BuyNum;
@@ -554,8 +550,8 @@ namespace QuadaDor
                             mdlchange.BuyNum = mdlcancel.SuppCode;
                             mdlchange.ChangeAmount = mdlcancel.CancelAmount;
                             mdlchange.ChangeNote = "商品退货";
-                            mdlchange.CreateID = Frm_MainForm.LoginID;
-                            mdlchange.CreateName = Frm_MainForm.LoginName;
+                            mdlchange.CreateID = FrmRellMain.LoginID;
+                            mdlchange.CreateName = FrmRellMain.LoginName;
                             mdlchange.CreateTime = System.DateTime.Now;
                             mdlchange.GoodsCode = mdlcancel.GoodsCode;
                             // CurrentAmount is the stock read back plus this line's quantity. The
@@ -596,14 +592,14 @@ namespace QuadaDor
                             // Every stock row still marked 未上传 is sent, not only this slip's
                             // goods.
                             DataTable dt = dalcancel.GetListByView("State='未上传'").Tables[0];
-                            List<QuadaDor.Webvip.GoodStock> listGs = new List<QuadaDor.Webvip.GoodStock>();
+                            List<Wangluoset.Webvip.GoodStock> listGs = new List<Wangluoset.Webvip.GoodStock>();
                             List<int> listid = new List<int>();
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 DataRow dr = dt.Rows[i];
                                 // GoodsAmount and SalePrice are parsed strictly, so a blank or
                                 // fractional amount throws here.
-                                QuadaDor.Webvip.GoodStock gs = new QuadaDor.Webvip.GoodStock()
+                                Wangluoset.Webvip.GoodStock gs = new Wangluoset.Webvip.GoodStock()
                                 {
                                     Dianma = Comment.DianDiama,
                                     Dianming = Comment.DianMing,
@@ -635,12 +631,12 @@ namespace QuadaDor
                             #region  修改记录表c出库
                             MRMFDAL.GoodsChange dalgoodschage = new MRMFDAL.GoodsChange();
                             DataTable dtchange = dalgoodschage.GetList("State = '未上传'").Tables[0];
-                            List<QuadaDor.Webvip.GoodsChange> li_goods = new List<QuadaDor.Webvip.GoodsChange>();
+                            List<Wangluoset.Webvip.GoodsChange> li_goods = new List<Wangluoset.Webvip.GoodsChange>();
                             List<int> idli = new List<int>();
                             for (int i = 0; i < dtchange.Rows.Count; i++)
                             {
                                 DataRow dr = dtchange.Rows[i];
-                                QuadaDor.Webvip.GoodsChange goodsTochange = new QuadaDor.Webvip.GoodsChange()
+                                Wangluoset.Webvip.GoodsChange goodsTochange = new Wangluoset.Webvip.GoodsChange()
                                 {
                                     Dianma = Comment.DianDiama,
                                     Dianming = Comment.DianMing,

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using MFSoftPro.Properties;
-using MRMFMDL;
-using MRMFDAL;
-using System.Web;
 using System.Threading;
-using MFSoftPro.Webvip;
 
 namespace QuadaDor
 {
@@ -281,7 +275,7 @@ namespace QuadaDor
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     mdlcsm.CheckNum = GetNum;
-                    mdlcsm.CreateName = Frm_MainForm.LoginName;
+                    mdlcsm.CreateName = FrmRellMain.LoginName;
                     mdlcsm.CreateTime = DateTime.Now;
                     // True_Result becomes true if any single write succeeds, including this header
                     // row. The success message therefore does not mean that every row was written.
@@ -303,8 +297,8 @@ namespace QuadaDor
                             mdlchange.ChangeAmount = decimal.Parse(dr[9].ToString());
                             mdlchange.CurrentAmount = mdlcs.FactAmount;
                             mdlchange.ChangeNote = "库存盘点";
-                            mdlchange.CreateID = Frm_MainForm.LoginID;
-                            mdlchange.CreateName = Frm_MainForm.LoginName;
+                            mdlchange.CreateID = FrmRellMain.LoginID;
+                            mdlchange.CreateName = FrmRellMain.LoginName;
                             mdlchange.CreateTime = DateTime.Now;
                             mdlchange.GoodsCode = mdlcs.GoodsCode;
                             // "未上传" marks the row for the background upload below, which later
@@ -377,7 +371,7 @@ namespace QuadaDor
 
                             MRMFDAL.BuyCancel dayc = new MRMFDAL.BuyCancel();
                             DataTable dtchanngejin = dayc.GetListByView("State='未上传'").Tables[0];
-                            List<QuadaDor.Webvip.GoodStock> dylistgoodsin = new List<QuadaDor.Webvip.GoodStock>();
+                            List<Wangluoset.Webvip.GoodStock> dylistgoodsin = new List<Wangluoset.Webvip.GoodStock>();
                             List<int> strChangeidchanggein = new List<int>();
                             for (int i9 = 0; i9 < dtchanngejin.Rows.Count; i9++)
                             {
@@ -385,7 +379,7 @@ namespace QuadaDor
 
                                 // GoodsAmount must parse as a whole number here because the
                                 // service model takes an int.
-                                QuadaDor.Webvip.GoodStock mdlresultchangeout = new QuadaDor.Webvip.GoodStock()
+                                Wangluoset.Webvip.GoodStock mdlresultchangeout = new Wangluoset.Webvip.GoodStock()
                                 {
                                     Dianma = Comment.DianDiama,
                                     Dianming = Comment.DianMing,
@@ -421,14 +415,14 @@ namespace QuadaDor
                             }
                             MRMFDAL.GoodsChange gychage = new MRMFDAL.GoodsChange();
                             DataTable dtchagnegoods = gychage.GetList("State = '未上传'").Tables[0];
-                            List<QuadaDor.Webvip.GoodsChange> dylistgoodschagne = new List<QuadaDor.Webvip.GoodsChange>();
+                            List<Wangluoset.Webvip.GoodsChange> dylistgoodschagne = new List<Wangluoset.Webvip.GoodsChange>();
                             List<int> strChangeidchagne = new List<int>();
                             for (int i9 = 0; i9 < dtchagnegoods.Rows.Count; i9++)
                             {
                                 DataRow dr = dtchagnegoods.Rows[i9];
                                 // ChangeAmount and CurrentAmount must also parse as whole numbers.
                                 // DanId carries the local change-log ID.
-                                QuadaDor.Webvip.GoodsChange mdlresultchangeout = new QuadaDor.Webvip.GoodsChange()
+                                Wangluoset.Webvip.GoodsChange mdlresultchangeout = new Wangluoset.Webvip.GoodsChange()
                                 {
                                     Dianma = Comment.DianDiama,
                                     Dianming = Comment.DianMing,

@@ -32,7 +32,7 @@ namespace MRMFDB
         /// </summary>
         public static string GetBuyNum = "";
         /// <summary>
-        /// 选中的采购记录：数量
+        /// 选中的采购记录：该商品在该供应商下的库存数量
         /// </summary>
         public static string GetAmount = "";
         /// <summary>
