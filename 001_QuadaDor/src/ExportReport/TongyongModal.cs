@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using FastReport;
 
 namespace QuadaDor.ExportReport
 {
@@ -23,11 +25,17 @@ namespace QuadaDor.ExportReport
         public string MyProperty13 { get; set; }
 
         /// <summary>
-        /// 用模板打印list（58毫米模板mobanName58，76毫米模板mobanName76），随打印功能（issue 6）提供
+        /// 用程序目录MiPrint下的模板打印list（58毫米模板mobanName58，没有时用76毫米模板mobanName76），
+        /// 模板的数据源名为Tongyong
         /// </summary>
         public void FastPrint(List<TongyongModal> list, string mobanName58, string mobanName76, bool isXianJin)
         {
-            throw new NotSupportedException("小票打印随打印功能（issue 6）提供");
+            Report rpt = new Report();
+            string moban = string.IsNullOrEmpty(mobanName58) ? mobanName76 : mobanName58;
+            rpt.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MiPrint", moban));
+            rpt.RegisterData(list, "Tongyong");
+            rpt.PrintSettings.ShowDialog = false;
+            rpt.Print();
         }
     }
 }

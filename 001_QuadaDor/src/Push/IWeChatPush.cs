@@ -5,7 +5,7 @@ namespace QuadaDor.Push
 {
     /// <summary>
     /// 微信推送服务的契约（WeChatPushClient的各项推送）。
-    /// 消息类的成员随微信推送（issue 6）补全，这里只有主面板与营业账目用到的
+    /// 消息类只有主面板与营业账目填写的成员
     /// </summary>
     [ServiceContract(ConfigurationName = "Push.IWeChatPush")]
     public interface IWeChatPush
@@ -85,7 +85,7 @@ namespace QuadaDor.Push
         [DataMember] public string remarkstr { get; set; }
     }
 
-    // 以下推送消息的成员随微信推送（issue 6）补全
+    // 以下推送消息程序里没有填写的地方，没有成员
     [DataContract] public class ChongZMes { }
     [DataContract] public class TuiKMes { }
     [DataContract] public class BuKMes { }

@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using Microsoft.Reporting.WinForms;
 
 namespace QuadaDor.ZhiJiePrint
 {
     /// <summary>
-    /// 直接打印RDLC报表（小票），随打印功能（issue 6）提供
+    /// 直接打印RDLC报表（小票）：报表渲染出的每一页存为程序目录下以报表命名的文件
     /// </summary>
     public class MiPrint
     {
@@ -22,7 +28,53 @@ namespace QuadaDor.ZhiJiePrint
         /// </summary>
         public void Run<T>(List<T> list, string rdlc)
         {
-            throw new NotSupportedException("小票打印随打印功能（issue 6）提供");
+            Print(list, rdlc);
+        }
+
+        /// <summary>
+        /// 用DataTable的数据打印报表rdlc
+        /// </summary>
+        public void Run(DataTable table, string rdlc)
+        {
+            Print(table, rdlc);
+        }
+
+        /// <summary>
+        /// 报表rdlc（相对于程序目录）的数据集MiDataSetName取data，渲染后存下
+        /// </summary>
+        private void Print(object data, string rdlc)
+        {
+            LocalReport report = new LocalReport();
+            report.ReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, rdlc.Replace('\\', Path.DirectorySeparatorChar));
+            report.DataSources.Add(new ReportDataSource(MiDataSetName, data));
+            string rdlcName = Path.GetFileNameWithoutExtension(report.ReportPath);
+            List<Stream> pages = new List<Stream>();
+            Warning[] warnings;
+            report.Render("Image", "<DeviceInfo><OutputFormat>EMF</OutputFormat></DeviceInfo>",
+                delegate (string name, string extension, Encoding encoding, string mimeType, bool willSeek)
+                {
+                    Stream page = new FileStream(PageFile(rdlcName, extension), FileMode.CreateNew);
+                    pages.Add(page);
+                    return page;
+                }, out warnings);
+            foreach (Stream page in pages)
+            {
+                page.Close();
+            }
+        }
+
+        /// <summary>
+        /// 一页的文件：程序目录下的"报表名-时间.扩展名"
+        /// </summary>
+        private static string PageFile(string rdlcName, string extension)
+        {
+            string name = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, rdlcName + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+            string file = name + "." + extension;
+            for (int i = 2; File.Exists(file); i++)
+            {
+                file = name + "-" + i + "." + extension;
+            }
+            return file;
         }
     }
 
@@ -36,7 +88,13 @@ namespace QuadaDor.ZhiJiePrint
         /// </summary>
         public static void SetPageHeight(string rdlcFile, string height)
         {
-            throw new NotSupportedException("小票打印随打印功能（issue 6）提供");
+            rdlcFile = rdlcFile.Replace('\\', Path.DirectorySeparatorChar);
+            XDocument rdlc = XDocument.Load(rdlcFile);
+            foreach (XElement pageHeight in rdlc.Descendants().Where(e => e.Name.LocalName == "PageHeight"))
+            {
+                pageHeight.Value = height;
+            }
+            rdlc.Save(rdlcFile);
         }
     }
 
