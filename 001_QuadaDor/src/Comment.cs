@@ -63,5 +63,17 @@ namespace QuadaDor
         /// 小票打印份数
         /// </summary>
         public static int PrintNums = 1;
+        /// <summary>
+        /// 顾客结账：按商品折扣、定价折扣打折的商品分类名称（前两个商品分类，结账窗口加载时设置）
+        /// </summary>
+        public static string Shangpin1 = "";
+        public static string Shangpin2 = "";
+        /// <summary>
+        /// 顾客结账：按美容、服务、烫染、其它折扣打折的服务分类名称（前四个服务分类，结账窗口加载时设置）
+        /// </summary>
+        public static string Fuwu1 = "";
+        public static string Fuwu2 = "";
+        public static string Fuwu3 = "";
+        public static string Fuwu4 = "";
     }
 }

@@ -3,22 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MRMFDB;
-using MRMFDAL;
-using MRMFMDL; 
 namespace QuadaDor
 {
     public partial class Frm_CustExpense : Form
     {
-        /// <summary>
-        /// 转义SQL条件中的单引号
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling each single quote keeps a value such as O'Neil inside the SQL string
-            // literal it is pasted into. A null value stays null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 查询加载处理
         /// </summary>

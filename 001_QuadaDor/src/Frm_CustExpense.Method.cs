@@ -1,17 +1,4 @@
-using Aop.Api.Util;
 using System;
-using MRMFMDL;
-using MRMFDAL;
-using System.Windows.Forms;
-using DevExpress.XtraEditors.Repository;
-using MFSoftPro.本地数据库操作;
-using System.Web.UI.WebControls;
-using DevExpress.XtraEditors;
-using FastReport;
-using Service3;
-using System.Management;
-using DevExpress.XtraEditors.Controls;
-using Microsoft.Reporting.WinForms;
 
 namespace QuadaDor
 {

@@ -1,23 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MRMFDAL;
 using MRMFMDL;
 using MRMFDB;
-using System.Data.SqlClient;
-using QuadaDor;
-using MFSoftPro.ErrorLog;
-using MFSoftPro.Model;
-using MFSoftPro.Business;
-using AxPwdPadOCXLib;
-using MFSoftPro.Utils;
-using MFSoftPro.Webvip;
-using MFSoftPro.SDK.CaiBian.Utils;
-using MFSoftPro.Model.Interactive;
-using MFSoftPro.SDK;
-using MFSoftPro.SDK.Utils.HttpPost;
 
 namespace QuadaDor
 {
@@ -49,7 +36,7 @@ namespace QuadaDor
                         return;
                     }
 
-                    Webvip.VipInfo vip = null;
+                    Wangluoset.Webvip.VipInfo vip = null;
                     // In networked mode the card is first confirmed against the online member
                     // service. The text box is then replaced with the card number it returns, so
                     // the local query below uses that number.
@@ -372,8 +359,8 @@ namespace QuadaDor
 
                         if (dsServe.Tables[0].Rows.Count > 0)
                         {
-                            SaleDetail saleDetail = new SaleDetail();
-                            SaleDetail saleDetailGXJ = new SaleDetail();
+                            MRMFMDL.SaleDetail saleDetail = new MRMFMDL.SaleDetail();
+                            MRMFMDL.SaleDetail saleDetailGXJ = new MRMFMDL.SaleDetail();
 
                             // DetailNum comes from GetMaxNum over the whole SaleDetail table, so
                             // two stations billing at the same moment can read the same value.
@@ -603,7 +590,7 @@ namespace QuadaDor
                         dgvSaleInfo.Rows[i].Cells[6].Value = decimal.Round(decimal.Multiply(decimal.Parse(dgvSaleInfo.Rows[i].Cells[4].Value.ToString()),
                             decimal.Parse(dgvSaleInfo.Rows[i].Cells[5].Value.ToString()) / 100M), decimal_Point_Astrict);
 
-                        SaleDetail saleDetail = new SaleDetail();
+                        MRMFMDL.SaleDetail saleDetail = new MRMFMDL.SaleDetail();
 
                         // The stored detail row is reloaded by ID and then overwritten with the
                         // new rebate, due amount and customer fields, so the database matches the
@@ -642,7 +629,7 @@ namespace QuadaDor
         /// This copies the commission and costing fields of the chosen item onto the detail. Each
         /// value is read through Return_SQl_decimal from the first row of DSinfo.
         /// </summary>
-        private SaleDetail Return_SaleDetail(DataSet DSinfo,SaleDetail saleDetail)
+        private MRMFMDL.SaleDetail Return_SaleDetail(DataSet DSinfo,MRMFMDL.SaleDetail saleDetail)
         {
             //增加+特殊 单据明细所需字段
             saleDetail.SfDeduct2 = Return_SQl_decimal(DSinfo, "SfDeduct");

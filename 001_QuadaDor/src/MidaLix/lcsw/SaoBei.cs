@@ -1,8 +1,4 @@
 using System;
-using System.Linq;
-using MRMFDAL;
-using MRMFMDL;
-using System.Windows.Forms;
 using MO1.Helper;
 using System.Threading;
 using LitJson;
@@ -27,7 +23,7 @@ namespace MidaLix.lcsw
                 return false;
             }
 
-            string strURL = "https://pay.lcsw.cn/lcsw/pay/100/barcodepay";
+            string strURL = System.Configuration.ConfigurationManager.AppSettings["SaoBeiUrl"] + "/lcsw/pay/100/barcodepay";
             int timeout = 20;
             PayData data = new PayData();
             // The random string becomes terminal_trace, and the status queries below reuse it for
@@ -117,7 +113,7 @@ namespace MidaLix.lcsw
 
 
 
-            string URL = "https://pay.lcsw.cn/lcsw/pay/100/query";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["SaoBeiUrl"] + "/lcsw/pay/100/query";
             PayData data = new PayData();
             int timeout = 20;
             data.SetValue("pay_ver", "100");
@@ -183,7 +179,7 @@ namespace MidaLix.lcsw
             }
 
 
-            string URL = "https://pay.lcsw.cn/lcsw/pay/100/midalix";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["SaoBeiUrl"] + "/lcsw/pay/100/midalix";
             PayData data = new PayData();
             int timeout = 10;
             string trade_no = PayData.GenerateNonceStr();
