@@ -788,6 +788,8 @@ namespace QuadaDor
 
             }
 
+            //是否网络版（网络设置程序保存的设置）
+            Comment.IsWangluoban = Wangluoset.WangluoSet.IsWangluoban;
             MRMFDAL.JiBenDataSet jiBenServer = new MRMFDAL.JiBenDataSet();
             DataTable dt1 = jiBenServer.GetList("").Tables[0];
             if (dt1 != null && dt1.Rows.Count > 0)

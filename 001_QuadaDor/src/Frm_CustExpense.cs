@@ -13,7 +13,7 @@ using MFSoftPro.Model;
 using MFSoftPro.Business;
 using AxPwdPadOCXLib;
 using MFSoftPro.Utils;
-using MFSoftPro.Webvip;
+using Webvip = Wangluoset.Webvip;
 using MFSoftPro.SDK.CaiBian.Utils;
 using MFSoftPro.Model.Interactive;
 using MFSoftPro.SDK;

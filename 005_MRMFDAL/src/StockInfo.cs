@@ -25,11 +25,11 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
-		/// 把符合条件的库存数量改为GoodsAmount
+		/// 把符合条件的库存数量改为GoodsAmount，并标记为未上传（网络版随后把未上传的库存上传总部）
 		/// </summary>
 		public bool UpdateAmount(string strWhere, string GoodsAmount)
 		{
-			return DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=? where "+strWhere, decimal.Parse(GoodsAmount)) > 0;
+			return DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=?,State='未上传' where "+strWhere, decimal.Parse(GoodsAmount)) > 0;
 		}
 
 		/// <summary>
