@@ -192,6 +192,7 @@ namespace QuadaDor
                     for (int i = 0; i < item.DropDownItems.Count; i++)
                     {
                         item.DropDownItems[i].Visible = true;
+                        foreach (ToolStripItem sub in ((ToolStripMenuItem)item.DropDownItems[i]).DropDownItems) sub.Visible = true;
                     }
                 }
             }
@@ -200,7 +201,7 @@ namespace QuadaDor
                 bool pd = false;
                 foreach (ToolStripMenuItem item in menuStrip1.Items)
                 {
-                    if (limits.IndexOf(item.Text) != -1)
+                    if (limits.IndexOf(item.Text + "") != -1)
                     {
                         item.Visible = true;
                     }

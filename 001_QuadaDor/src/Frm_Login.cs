@@ -10,7 +10,7 @@ namespace QuadaDor
     /// 员工登录：启动时登录（mode "登录"），主面板交班时由接班员工登录（mode "交班"）。
     /// 员工编号和密码与员工资料（EmpInfo）相符才通过
     /// </summary>
-    public partial class Frm_Login : Form
+    public class Frm_Login : Form
     {
         private string mode;
         private TextBox txtEmpCode;

@@ -16,7 +16,7 @@ namespace launder.dqUserControl
     public delegate object DelGetPhone2(object sender, EventArgs e);
 
     /// <summary>
-    /// 带查找的下拉框：输入文字时按ClomnName各列查找DtDataSourse，下拉列表列出找到的行，
+    /// 带查找的下拉框：输入文字时按ClomnName各列查找DtDataSourse，下拉列表打开并列出找到的行，
     /// 选中后框中为Rindex列的值（如手机号），并以JianIndex列的值（如姓名）回调GetPhone
     /// </summary>
     public class UcComBox : UserControl
@@ -36,7 +36,17 @@ namespace launder.dqUserControl
         public UcComBox()
         {
             cmb.Dock = DockStyle.Fill;
-            cmb.TextUpdate += delegate { Fill(); };
+            cmb.TextUpdate += delegate
+            {
+                Fill();
+                if (rows.Count > 0 && cmb.Text.Trim() != "" && !cmb.DroppedDown)
+                {
+                    string text = cmb.Text;
+                    cmb.DroppedDown = true;
+                    cmb.Text = text;
+                    cmb.SelectionStart = text.Length;
+                }
+            };
             cmb.DropDown += delegate
             {
                 if (GetPhone2 != null)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace QuadaDor.UsersControls
 {
     /// <summary>
-    /// 消费项目下拉框：ShiFouChaZhao为true时，输入文字即按项目名查找
+    /// 消费项目下拉框：ShiFouChaZhao为true时，输入文字即按项目名查找，下拉列表列出找到的项目
     /// </summary>
     public class UcXiaoFeiItems : UserControl
     {
@@ -19,6 +19,13 @@ namespace QuadaDor.UsersControls
                 if (ShiFouChaZhao)
                 {
                     Fill();
+                    if (cmb.Items.Count > 0 && cmb.Text.Trim() != "" && !cmb.DroppedDown)
+                    {
+                        string text = cmb.Text;
+                        cmb.DroppedDown = true;
+                        cmb.Text = text;
+                        cmb.SelectionStart = text.Length;
+                    }
                 }
             };
             cmb.DropDown += delegate { Fill(); };
