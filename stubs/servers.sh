@@ -10,6 +10,8 @@ cd "$(dirname "$0")"
 RUN="${STUBS_RUN:-/tmp/quadador-stubs}"
 SERVERS=(
   "HeadOffice|${HEADOFFICE_PORT:-8091}|python3 HeadOffice/headoffice.py"
+  "SmsGateway|${SMSGATEWAY_PORT:-8093}|python3 SmsGateway/smsgateway.py"
+  "HeadOfficeBackup|${HEADOFFICEBACKUP_PORT:-8095}|python3 HeadOfficeBackup/backup.py"
 )
 
 listens() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }

@@ -200,7 +200,8 @@ namespace QuadaDor
                 bool pd = false;
                 foreach (ToolStripMenuItem item in menuStrip1.Items)
                 {
-                    if (limits.IndexOf(item.Text) != -1)
+                    // The menu's image-only item has no text: null under Mono, "" under .NET.
+                    if (limits.IndexOf(item.Text + "") != -1)
                     {
                         item.Visible = true;
                     }

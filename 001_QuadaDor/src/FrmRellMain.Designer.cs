@@ -191,7 +191,8 @@ namespace QuadaDor
             // timer1
             // 
             this.timer1.Enabled = true;
-            this.timer1.Interval = 30000;
+            // Every second: timer1_Tick finds a reminder only in the second of its RemindTime (HH:mm:ss).
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // timer2

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using MRMFDAL;
+using MRMFDB;
 
 namespace QuadaDor
 {
@@ -106,9 +108,76 @@ namespace QuadaDor
         }
         #endregion
 
-        #region 提醒（随日常提醒的功能提供）
+        #region 提醒
+        /// <summary>
+        /// 刷新提醒按钮上的数目（每10秒，及打开各功能之后）：今日单据、今日办卡、今日充值、今日考勤、
+        /// 店内会员、生日提醒、充值提醒、库存报警；各按钮打开的列表就是这里查到的
+        /// </summary>
         private void timer2_Tick(object sender, EventArgs e)
         {
+            DateTime start = DateTime.Today;
+            DateTime end = start.AddDays(1).AddSeconds(-1);
+            dsAccount = DbHelperSQL.Query("select * from V_VipExpenseInfo where CreateTime between ? and ? order by CreateTime desc", start, end);
+            List<string> danju = new List<string>();
+            foreach (DataRow row in dsAccount.Tables[0].Rows)
+            {
+                if (!danju.Contains(row["SaleNum"].ToString()))
+                {
+                    danju.Add(row["SaleNum"].ToString());
+                }
+            }
+            btnTiXingDanJu.Text = "    今日单据：" + danju.Count + "张";
+            dsbcard = DbHelperSQL.Query("select * from VipInfo where CreateTime between ? and ? and IsLoss<>'退卡' order by CreateTime desc", start, end);
+            btnTiXingBanKa.Text = "    今日办卡：" + dsbcard.Tables[0].Rows.Count + "个";
+            dsrechar = DbHelperSQL.Query("select * from V_ShowVipRecharge where VRCreateTime between ? and ? order by VRCreateTime desc", start, end);
+            btnTiXingDayChongZhi.Text = "    今日充值：" + dsrechar.Tables[0].Rows.Count + "个";
+            dsCLock = DbHelperSQL.Query("select c.*,e.EmpName from ClockLogin c left join EmpInfo e on c.EmpCode=e.EmpCode where c.CheckDate between ? and ? order by c.CheckDate", start, end);
+            btnTiXingKaoQin.Text = "    今日考勤：" + dsCLock.Tables[0].Rows.Count + "个";
+            dsvip = DbHelperSQL.Query("select * from VipInfo where IsLoss<>'退卡' order by CreateTime desc");
+            btnTiXingDianNeiVip.Text = "    店内会员：" + dsvip.Tables[0].Rows.Count + "个";
+            //今天生日的会员和员工（阳历、农历）
+            string yangli = DateTime.Now.ToString("MM-dd");
+            string nongli = uf.GetLunarCalendar(DateTime.Now);
+            nongli = nongli.Substring(nongli.Length - 5);
+            DsGetVip = DbHelperSQL.Query("select * from VipInfo where IsLoss<>'退卡' and (right(VipBirth,5)=? and BirthNote='阳历' or right(VipBirth,5)=? and BirthNote='农历')", yangli, nongli);
+            DsGetEmp = DbHelperSQL.Query("select * from EmpInfo where right(EmpBirth,5)=? and BirthNote='阳历' or right(EmpBirth,5)=? and BirthNote='农历'", yangli, nongli);
+            btnTiXingShengRi.Text = "    生日提醒：" + (DsGetVip.Tables[0].Rows.Count + DsGetEmp.Tables[0].Rows.Count) + "张";
+            //余额（计次卡为次数）低于充值提醒设置的会员，同充值提醒的查询
+            decimal cardMoney;
+            int cardJiCi;
+            decimal.TryParse(Properties.Settings.Default.CardMoney, out cardMoney);
+            int.TryParse(Properties.Settings.Default.CardJiCi, out cardJiCi);
+            Dsrechar = DbHelperSQL.Query("select * from VipInfo where (( CardMoney < ? and CardType<>'计次卡') or ( CardType = '计次卡' and CardTimes < ?)) and CardType<>'套餐卡' and CardType<>'积分卡' and IsLoss<>'退卡'", cardMoney, cardJiCi);
+            btnTiXingChongZhi.Text = "    充值提醒：" + Dsrechar.Tables[0].Rows.Count + "个";
+            btnTiXingGoods.Text = "    库存报警：" + KuCunBuZu().Count + "种";
+        }
+
+        /// <summary>
+        /// 库存不足（设了提醒、库存不多于最低库存）的商品名称，同启动时的库存检测
+        /// </summary>
+        private List<string> KuCunBuZu()
+        {
+            List<MRMFMDL.GoodsInfo> goodss = dalgoods.Return_GoodsInfos();
+            List<MRMFMDL.GoodsHaveNum> addBuyCancels = dalcancel.Return_BuyCancels();
+            List<string> names = new List<string>();
+            for (int i = 0; i < addBuyCancels.Count; i++)
+            {
+                MRMFMDL.GoodsInfo got = goodss.Find(d => d.GoodsCode == addBuyCancels[i].GoodsCode);
+                if (got != null && got.IsTiXing == true && addBuyCancels[i].GoodsAmount <= got.MinimumStock)
+                {
+                    names.Add(got.GoodsName);
+                }
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// 打开提醒详情（主面板为Owner，充值提醒会把数目写回主面板）
+        /// </summary>
+        private void ShowTiXing(DataSet dgv, DataSet ds, string opera)
+        {
+            Frm_RmdDetail frm = new Frm_RmdDetail(dgv, ds, opera);
+            frm.ShowDialog(this);
         }
 
         private void timer3_Tick(object sender, EventArgs e)
@@ -117,34 +186,65 @@ namespace QuadaDor
 
         private void btnTiXingDanJu_Click(object sender, EventArgs e)
         {
+            ShowTiXing(dsAccount, dsAccount, "消费单据");
         }
 
+        /// <summary>
+        /// 生日提醒；启动时（sender为null）只在今天有人过生日时打开
+        /// </summary>
         private void btnTiXingShengRi_Click(object sender, EventArgs e)
         {
+            if (sender == null && DsGetVip.Tables[0].Rows.Count + DsGetEmp.Tables[0].Rows.Count == 0)
+            {
+                return;
+            }
+            ShowTiXing(DsGetVip, DsGetEmp, "生日提醒");
         }
 
+        /// <summary>
+        /// 店内会员：会员列表（与今日办卡同一表格）
+        /// </summary>
         private void btnTiXingDianNeiVip_Click(object sender, EventArgs e)
         {
+            Frm_RmdDetail frm = new Frm_RmdDetail(dsvip, dsvip, "今日办卡");
+            frm.Load += delegate { frm.Text = "店内会员"; };
+            frm.ShowDialog(this);
         }
 
         private void btnTiXingBanKa_Click(object sender, EventArgs e)
         {
+            ShowTiXing(dsbcard, dsbcard, "今日办卡");
         }
 
+        /// <summary>
+        /// 库存报警（设计器挂在btnTiXingGoods上）：列出库存不足的商品
+        /// </summary>
         private void btnTiXingDays_Click(object sender, EventArgs e)
         {
+            List<string> names = KuCunBuZu();
+            if (names.Count > 0)
+            {
+                MessageBox.Show(string.Join(",", names.ToArray()) + "商品库存不足");
+            }
+            else
+            {
+                MessageBox.Show("没有库存不足的商品");
+            }
         }
 
         private void btnTiXingDayChongZhi_Click(object sender, EventArgs e)
         {
+            ShowTiXing(dsrechar, dsrechar, "今日充值");
         }
 
         private void btnTiXingKaoQin_Click(object sender, EventArgs e)
         {
+            ShowTiXing(dsCLock, dsCLock, "今日考勤");
         }
 
         private void btnTiXingChongZhi_Click(object sender, EventArgs e)
         {
+            ShowTiXing(Dsrechar, Dsrechar, "充值提醒");
         }
 
         private void btnldtx_Click(object sender, EventArgs e)

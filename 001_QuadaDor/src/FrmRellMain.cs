@@ -23,7 +23,7 @@ namespace QuadaDor
         public static string LoginYggh;
         public static string LoginName;
         [DllImport("wininet.dll")]
-        private extern static bool InternetGetConnectedState(
+        internal extern static bool InternetGetConnectedState(
         out int conState, int reder);
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
         private static extern int SendMessage(int hwnd, int wMsg, int wParam, int lParam);

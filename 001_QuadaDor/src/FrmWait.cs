@@ -1,6 +1,9 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
+using QuadaDor.BackUpService;
 
 namespace QuadaDor
 {
@@ -40,11 +43,25 @@ namespace QuadaDor
         }
 
         /// <summary>
-        /// 把数据库备份到云端
+        /// 把数据库备份到云端：连网时把MrmfDB.mdb交给总部备份服务（BackUpClient），不连网或总部没有收下时抛出异常
         /// </summary>
         private void YunBeifen()
         {
-            throw new NotSupportedException("云备份随备份功能（issue 7）提供");
+            int networkstatus;
+            if (!FrmRellMain.InternetGetConnectedState(out networkstatus, 0))
+            {
+                throw new Exception("网络未连接");
+            }
+            DataTable dt = new MRMFDAL.ShopInfo().GetList().Tables[0];
+            string signId = dt.Rows.Count > 0 ? dt.Rows[0]["SignID"].ToString() : "";
+            using (BackUpClient client = new BackUpClient())
+            {
+                LogReturn lr = client.UpLoadBackUp(signId, File.ReadAllBytes(Application.StartupPath + "\\MrmfDB.mdb"));
+                if (lr.Code != "0")
+                {
+                    throw new Exception("总部没有收下备份（" + lr.Code + "）");
+                }
+            }
         }
     }
 }

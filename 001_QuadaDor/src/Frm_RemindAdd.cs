@@ -7,7 +7,7 @@ namespace QuadaDor
 {
     /// <summary>
     /// 日常提醒：显示一条提醒事项（RemindInfo）。主面板到了提醒时间就打开它（mode "修改"）；
-    /// 添加、修改提醒随日常提醒（issue 7）提供
+    /// 添加、修改提醒随日常提醒的界面（Frm_Remind）提供
     /// </summary>
     public class Frm_RemindAdd : Form
     {
