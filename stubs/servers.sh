@@ -12,6 +12,8 @@ SERVERS=(
   "HeadOffice|${HEADOFFICE_PORT:-8091}|python3 HeadOffice/headoffice.py"
   "WeChatPush|${WECHATPUSH_PORT:-8092}|python3 WeChatPush/wechatpush.py"
   "PayService|${PAYSERVICE_PORT:-8094}|python3 PayService/payservice.py"
+  "SmsGateway|${SMSGATEWAY_PORT:-8093}|python3 SmsGateway/smsgateway.py"
+  "HeadOfficeBackup|${HEADOFFICEBACKUP_PORT:-8095}|python3 HeadOfficeBackup/backup.py"
 )
 
 listens() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
