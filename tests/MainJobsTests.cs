@@ -31,8 +31,6 @@ namespace Tests
             if (main != null)
             {
                 typeof(FrmRellMain).GetField("istimeerror", Any).SetValue(main, true);
-                // FrmRellMain has no Dispose(bool) that disposes its components: its timers would go on ticking.
-                Get<System.ComponentModel.IContainer>("components").Dispose();
                 main.Dispose();
             }
             base.Dispose();

@@ -12,6 +12,18 @@ namespace QuadaDor
     /// </summary>
     public partial class FrmRellMain : Form
     {
+        /// <summary>
+        /// 清理所有正在使用的资源（计时器在 components 中）。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region 会员查询和快捷消费
         //按姓名、卡号、电话查询
         private void btnNamesel_Click(object sender, EventArgs e)
