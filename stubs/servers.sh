@@ -10,6 +10,7 @@ cd "$(dirname "$0")"
 RUN="${STUBS_RUN:-/tmp/quadador-stubs}"
 SERVERS=(
   "HeadOffice|${HEADOFFICE_PORT:-8091}|python3 HeadOffice/headoffice.py"
+  "MailServer|${MAIL_PORT:-8025}|python3 MailServer/mailserver.py"
 )
 
 listens() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }

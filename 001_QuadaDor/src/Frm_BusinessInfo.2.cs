@@ -1,11 +1,5 @@
-using System;
 using System.Data;
-using System.Data.OleDb;
-using System.Web;
 using System.Windows.Forms;
-using MFSoftPro.Dellist.UI;
-using MFSoftPro.Model;
-using MFSoftPro.MyListView;
 namespace QuadaDor
 {
 	public partial class Frm_BusinessInfo : Form

@@ -1,17 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
 using System.Windows.Forms;
-using MRMFMDL;
-using MRMFDAL;
-using ChnCharInfo;
-using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.ServiceModel;
-using System.Security.Cryptography;
 namespace QuadaDor
 {
     public partial class Frm_BusinessInfo : Form
@@ -453,6 +442,7 @@ namespace QuadaDor
                 Dgvchange.ClearSelection();
                 tsslcount.Text = Dgvchange.Rows.Count.ToString();
                 GetChange = ds.Tables[0].Compute("SUM(VFactMoney)", "1=1").ToString();
+                if (GetChange == "") { GetChange = "0"; }
             }
             else
             {

@@ -341,7 +341,7 @@ namespace QuadaDor
             // The pickers are set to match, so the printed, mailed and texted headings show the
             // same period.
             dtp_End.Text = DateTime.Now.ToString("yyyy-MM") + "-" + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month).ToString();
-            dtp_Start.Text = DateTime.Now.ToString("yyyy-MM") + "-1";
+            dtp_Start.Text = DateTime.Now.ToString("yyyy-MM") + "-01";
             GetBussiness();
         }
 
@@ -509,7 +509,10 @@ namespace QuadaDor
             mm.To.Add(new MailAddress(to.YouXName));
 
             //发送邮件
-            SmtpClient sc = new SmtpClient("smtp.163.com");
+            // The mail server comes from SmtpHost/SmtpPort of the program's .config file, read from the file itself:
+            // under Mono, once a web-service client has run, ConfigurationManager.AppSettings reads the web configuration.
+            System.Configuration.KeyValueConfigurationCollection sz = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings;
+            SmtpClient sc = new SmtpClient(sz["SmtpHost"].Value, int.Parse(sz["SmtpPort"].Value));
             sc.Credentials = new NetworkCredential(from.YouXName, from.YouXAPwd);
             sc.Send(mm);
         }

@@ -1,15 +1,5 @@
-using System.ComponentModel;
 using System.Windows.Forms;
-using MRMFDB;
-using MRMFDAL;
-using MRMFMDL;
-using System.Data.OleDb;
-using Maticsoft.DBUtility;
-using Maticsoft.BLL;
-using Maticsoft.Model;
-using MFSoftPro.Model;
 
-using System.Net.NetworkInformation;
 namespace QuadaDor
 {
     public partial class Frm_BusinessInfo : Form
@@ -90,7 +80,6 @@ namespace QuadaDor
         GongGongData dataDuanXin = new GongGongData();
         MRMFDAL.ShopInfo dalshop = new MRMFDAL.ShopInfo();
 
-        private System.ComponentModel.IContainer components = null;
         private TreeView TVbusiness;
         private Panel panel1;
         private Button btnQuery;

@@ -120,12 +120,12 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
-		/// 退货记录（与商品、供应商关联；退货表的GoodsBuyNum、CreateName、CreateTime以BC开头）
+		/// 退货记录（与商品、供应商关联；退货表的CreateName、CreateTime以BC开头，GoodsBuyNum另有以BC开头的一列）
 		/// </summary>
 		public DataSet GetListForCancel(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select * FROM (select b.ID,b.CancelNum,b.GoodsCode,g.GoodsName,b.GoodsBuyNum as BCGoodsBuyNum,b.CancelAmount,b.CancelMoney,b.FactCancel,b.CancelPerson,b.CancelNote,b.IsSave,");
+			strSql.Append("select * FROM (select b.ID,b.CancelNum,b.GoodsCode,g.GoodsName,b.GoodsBuyNum,b.GoodsBuyNum as BCGoodsBuyNum,b.CancelAmount,b.CancelMoney,b.FactCancel,b.CancelPerson,b.CancelNote,b.IsSave,");
 			strSql.Append("b.SuppCode,s.SuppName,(select max(d.BuyPrice) from BuyDetail d where d.GoodsBuyNum=b.GoodsBuyNum and d.BuyGoodsCode=b.GoodsCode) as BuyPrice,");
 			strSql.Append("b.CreateID as BCCreateID,b.CreateName as BCCreateName,b.CreateTime as BCCreateTime");
 			strSql.Append(" from (BuyCancel b left join GoodsInfo g on b.GoodsCode=g.GoodsCode) left join SuppInfo s on b.SuppCode=s.SuppCode) a ");

@@ -41,6 +41,14 @@ namespace MRMFDAL
 		}
 
 		/// <summary>
+		/// 更新营业账目实收的加项和减项
+		/// </summary>
+		public bool UpdateJiaJianXiang(int ID, string JiaXiang, string JianXiang)
+		{
+			return DbHelperSQL.ExecuteSql("update ShopInfo set JiaXiang=?,JianXiang=? where ID=?", JiaXiang, JianXiang, ID) > 0;
+		}
+
+		/// <summary>
 		/// 更新充值提醒的金额
 		/// </summary>
 		public bool UpdateRecharMoney(string CardMoney)
