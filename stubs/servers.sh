@@ -14,6 +14,7 @@ SERVERS=(
   "PayService|${PAYSERVICE_PORT:-8094}|python3 PayService/payservice.py"
   "SmsGateway|${SMSGATEWAY_PORT:-8093}|python3 SmsGateway/smsgateway.py"
   "HeadOfficeBackup|${HEADOFFICEBACKUP_PORT:-8095}|python3 HeadOfficeBackup/backup.py"
+  "MailServer|${MAIL_PORT:-8025}|python3 MailServer/mailserver.py"
 )
 
 listens() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
