@@ -1,5 +1,5 @@
 // STAND-IN for FastReport's Report, which no package registry here serves: only the members that
-// ExportReport.TongyongModal calls. Print does not reach a printer: it writes one plain HTML page
+// ExportReport.TongyongModal and MidaLix.MiFastReport.PrintComment call. Print does not reach a printer: it writes one plain HTML page
 // into the program's folder, named after the .frx template, with a table of the registered rows
 // under the columns that the template's data source declares.
 using System;
@@ -35,6 +35,13 @@ namespace FastReport
         public void RegisterData(IEnumerable data, string name)
         {
             this.data[name] = data;
+        }
+
+        /// <summary>
+        /// The report designer: there is no designer on this machine, so it shows nothing.
+        /// </summary>
+        public void Design()
+        {
         }
 
         public void Print()
