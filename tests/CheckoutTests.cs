@@ -149,10 +149,6 @@ namespace Tests
         {
             Vip(Card, "张三丰", "13800000001", 200);
             Settings["BFPwd"] = "pw6";
-            // Mono: a web-service (SOAP) client used earlier in this process (NetworkTests) puts System.Web's
-            // configuration in place, which no longer sees the client endpoints of Tests.dll.config.
-            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null,
-                new[] { Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
             Lookup(card: Card);
             Get<TextBox>("txtMoney").Text = "50";
             Get<UcXiaoFeiItems>("ucXFXM").RellValueText = "洗剪吹";

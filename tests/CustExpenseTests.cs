@@ -65,12 +65,12 @@ namespace Tests
             return f;
         }
 
-        /// <summary>Clicks the leaf 'text' of a tree (its tab selected first).</summary>
+        /// <summary>Clicks the leaf that starts with 'text' in a tree (its tab selected first).</summary>
         static void Click(Frm_CustExpense f, string tree, int tab, string text)
         {
             C<TabControl>(f, "tabControl2").SelectedIndex = tab;
             TreeView tv = C<TreeView>(f, tree);
-            TreeNode node = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            TreeNode node = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text.StartsWith(text));
             Call(f, tree + "_NodeMouseClick", tv, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
         }
 
@@ -174,6 +174,29 @@ namespace Tests
             Assert.Equal("200", Value("select sum(CardPay) from SaleMain where CreateTime between " + day + " and VipCode not in (select VipCode from VipInfo where CardType='计次卡')"));
         }
 
+        /// <summary>A package card bills its items from 套餐项目; settling lowers each item's remaining times.</summary>
+        [Fact]
+        public void PackageCardItemsAreBilledAndSettled()
+        {
+            DbHelperSQL.ExecuteSql("insert into ServeInfo (ServeSort, ServeCode, ServeName, ServeSpell, ServePrice, SfDeduct, ZlDeduct, XzDeduct, Costing) values ('F1', 'V2', '洗剪吹', 'xjc', 50, 0, 0, 0, 0)");
+            DbHelperSQL.ExecuteSql("insert into PackageCard (CardName, GoodsRebate, ServeRebate) values ('套餐A', 100, 100)");
+            AddVip("8003", "套餐卡", "套餐A");
+            DbHelperSQL.ExecuteSql("insert into VipTcSub (VipCode, ItemsCode, ItemsName, Times, ValidTime, ItemsNote) values ('V8003', 'V1', '面部护理', 3, ?, '服务项目')", DateTime.Today.AddYears(1));
+            DbHelperSQL.ExecuteSql("insert into VipTcSub (VipCode, ItemsCode, ItemsName, Times, ValidTime, ItemsNote) values ('V8003', 'V2', '洗剪吹', 5, ?, '服务项目')", DateTime.Today.AddYears(1));
+            Ui.Run(delegate
+            {
+                Frm_CustExpense f = Open("8003");
+                Click(f, "tvTC", 2, "面部护理");
+                Click(f, "tvTC", 2, "洗剪吹");
+                Assert.Equal(2, C<DataGridView>(f, "dgvSaleInfo").Rows.Count);
+                C<Button>(f, "btnJieZhang").PerformClick();
+                f.Close();
+            });
+            Assert.Equal(new[] { "结账成功！" }, Ui.Messages);
+            Assert.Equal("8003", Value("select CardNum from SaleMain"));
+            Assert.Equal("2|4", Value("select CStr(a.Times)+'|'+CStr(b.Times) from VipTcSub a, VipTcSub b where a.ItemsCode='V1' and b.ItemsCode='V2'"));
+        }
+
         /// <summary>Card payment above the balance, or a split that does not add up, settles nothing.</summary>
         [Fact]
         public void SettlementChecksBalanceAndSplit()
@@ -198,6 +221,8 @@ namespace Tests
         [Fact]
         public void ScanPaymentRefusedByPayService()
         {
+            string record = Path.Combine(Environment.GetEnvironmentVariable("STUBS_RUN") ?? "/tmp/quadador-stubs", "payservice.txt");
+            int before = File.Exists(record) ? File.ReadAllLines(record).Length : 0;
             Ui.Run(delegate
             {
                 Frm_CustExpense f = Open(null);
@@ -212,8 +237,7 @@ namespace Tests
             Assert.Equal(new[] { "扫码支付未成功，结账取消！" }, Ui.Messages);
             Assert.Equal("0", Value("select count(*) from SaleMain"));
             Assert.Equal("0", Value("select count(*) from FukuaiWay"));
-            string record = Path.Combine(Environment.GetEnvironmentVariable("STUBS_RUN") ?? "/tmp/quadador-stubs", "payservice.txt");
-            string last = File.ReadAllLines(record).Last();
+            string last = File.ReadAllLines(record).Skip(before).Last();
             Assert.StartsWith("/lcsw/pay/100/barcodepay\t", last);
             Assert.Contains("\"auth_no\":\"134567890123456789\"", last);
             Assert.Contains("\"total_fee\":20000", last);

@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using MRMFDB;
 using Xunit;
 
@@ -16,6 +18,10 @@ namespace Tests
         {
             Directory.CreateDirectory(Dir);
             DbHelperSQL.DbFile = Path.Combine(Dir, "MrmfDB.mdb");
+            // Mono: a web-service (SOAP) client used earlier in this process (NetworkTests) puts System.Web's
+            // configuration in place, which no longer sees Tests.dll.config (client endpoints, appSettings).
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null,
+                new[] { Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
         }
 
         public virtual void Dispose()

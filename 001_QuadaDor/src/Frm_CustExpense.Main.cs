@@ -453,7 +453,7 @@ namespace QuadaDor
             lblSex.Text = "";
             lblLast.Text = "上次来店时间";
             lblcomm.Text = "0";
-            lblSyTimes.Text = "";
+            lblSyTimes.Text = "0";
             txtNum.Text = DbHelperSQL.GetMaxNum("SaleNum", "SaleDetail", "XF");
             dgvSaleInfo.DataSource = null;
             panel6.Visible = true;
