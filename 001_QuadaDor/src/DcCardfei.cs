@@ -120,7 +120,7 @@ namespace QuadaDor
 
         public byte[] Hex2ByteArr(string src)
         {
-            int length = src.Length / 3;
+            int length = src.Length / 2;
             byte[] result = new byte[length];
             for (int index = 0; index < length; ++index)
             {
@@ -1477,6 +1477,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
                                             byte[] key3;
                                             byte[] key33 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1495,6 +1497,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
 
                                             //写卡姓名
@@ -1515,6 +1519,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
                                             //写电话
                                             byte[] key5;
@@ -1534,6 +1540,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
 
                                             //写剩余次数
@@ -1554,6 +1562,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
 
                                             //写剩余金额
@@ -1574,6 +1584,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
                                             //写消费金额
                                             byte[] key8;
                                             byte[] key88 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1592,6 +1604,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
 
                                             //写折扣
@@ -1612,6 +1626,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
 
                                             //写卡名
@@ -1632,6 +1648,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
                                             byte[] key11;
                                             byte[] key1111 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1650,6 +1668,8 @@ namespace QuadaDor
                                                     }
                                                 }
                                             }
+                                            if (rcode != (Int16)0)
+                                                return false;
 
                                             byte[] key12;
                                             byte[] key1212 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1682,7 +1702,7 @@ namespace QuadaDor
                 }
             }
 
-            return true;
+            return rcode == (Int16)0;
         }
 
         //储值卡更行金额
@@ -1729,7 +1749,7 @@ namespace QuadaDor
                 }
             }
 
-            return true;
+            return rcode == (Int16)0;
         }
 
         public bool WriteCard_Diama_KaHao(ShePinCardModal modal)
@@ -1769,6 +1789,8 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (rcode != (Int16)0)
+                                return false;
 
                             byte[] key9;
                             byte[] key99 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1787,6 +1809,8 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (rcode != (Int16)0)
+                                return false;
 
                             byte[] key10;
                             byte[] key1010 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1805,6 +1829,8 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (rcode != (Int16)0)
+                                return false;
 
                             byte[] key4;
                             byte[] key44 = new byte[6] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -1828,7 +1854,7 @@ namespace QuadaDor
                 }
             }
 
-            return true;
+            return rcode == (Int16)0;
         }
 
 
