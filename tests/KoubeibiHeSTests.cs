@@ -108,5 +108,34 @@ namespace Tests
             Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
             list.Close();
         }
+
+        /// <summary>Of a line's 20 split 10 and 10, 001 is removed and 002 given all 20: 001's day row loses its 10.</summary>
+        [Fact]
+        public void SettlementTakesTheShareOfARemovedPerson()
+        {
+            DateTime time = DateTime.Today.AddHours(10);
+            DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('001', '张三')");
+            DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('002', '李四')");
+            DbHelperSQL.ExecuteSql("insert into SaleMain (SaleNum, CreateTime) values ('XF001', ?)", time);
+            DbHelperSQL.ExecuteSql("insert into SaleDetail (SaleNum, ItemsName, SaleAmount, ShouldMoney, AppointPerson, AppointName, SfDeduct, ZlDeduct) values ('XF001', '剪发', 1, 100, '001/002/', '张三/李四/', 20, 0)");
+            DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values ('001', 10, 10, ?)", time);
+            DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values ('002', 10, 10, ?)", time);
+            var list = new FrmHeSList();
+            list.Show();
+            bool done = false;
+            Ui.OnDialog = dlg =>
+            {
+                if (done || !(dlg is FrmHeS)) return;
+                done = true;
+                Find(dlg, "gbShiftc").Controls.OfType<Button>().Single(b => (string)b.Tag == "sf001").PerformClick();
+                Find(dlg, "sf002").Text = "20";
+                dlg.BeginInvoke((Action)(() => Click(dlg, "button1")));
+            };
+            Ui.Run(() => Click(list, "btnHeS"));
+            Assert.Equal("0|0", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='001'"));
+            Assert.Equal("20|20", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='002'"));
+            Assert.Equal("002/|20", Value("select AppointPerson + '|' + CStr(SfDeduct) from SaleDetail"));
+            list.Close();
+        }
     }
 }

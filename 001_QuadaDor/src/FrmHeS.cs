@@ -160,6 +160,7 @@ namespace QuadaDor
         }
         private void btnAddSf_Click(object sender, EventArgs e)
         {
+            if (sftc.Exists(x => x.bh == cmbYg1.SelectedValue.ToString())) return;
             sfTic ss = new sfTic();
             // The combo's ValueMember is EmpCode. New people start at 0 and have no snapshot
             // entry, so save credits their full amount.
@@ -172,6 +173,7 @@ namespace QuadaDor
 
         private void btnAddZl_Click(object sender, EventArgs e)
         {
+            if (zltc.Exists(x => x.bh == cmbYG2.SelectedValue.ToString())) return;
             zlTic ss = new zlTic();
             ss.bh = cmbYG2.SelectedValue.ToString();
             ss.name = cmbYG2.Text;
@@ -240,13 +242,16 @@ namespace QuadaDor
                 sa.IsHeS = 1;
                 sa.HeSDate = DateTime.Now;
                 sa.HeSYuanG = FrmRellMain.LoginID;
-                foreach (var item in sftc)
+                foreach (var item in sftc.Concat(sftcO.Where(o => !sftc.Exists(x => x.bh == o.bh)).Select(o => new sfTic { bh = o.bh, name = o.name, tcjine = 0 })).ToList())
                 {
-                    sa.AppointPerson += item.bh + "/";
-                    sa.AppointName += item.name + "/";
+                    if (sftc.Contains(item))
+                    {
+                        sa.AppointPerson += item.bh + "/";
+                        sa.AppointName += item.name + "/";
+                    }
                     // For example, loaded 50 and entered 60 adds 10, while entered 40 subtracts
-                    // 10. People removed from the list are not visited, so their records stay as
-                    // they were.
+                    // 10. People removed from the list are visited with 0, so their loaded share
+                    // is subtracted.
                     int indexA = sftcO.FindIndex(x => x.bh == item.bh);
                     if (indexA >= 0)
                     {
@@ -284,10 +289,13 @@ namespace QuadaDor
                         });
                     }
                 }
-                foreach (var item in zltc)
+                foreach (var item in zltc.Concat(zltcO.Where(o => !zltc.Exists(x => x.bh == o.bh)).Select(o => new zlTic { bh = o.bh, name = o.name, tcjine = 0 })).ToList())
                 {
-                    sa.ZlSer += item.bh + "/";
-                    sa.ZlSerName += item.name + "/";
+                    if (zltc.Contains(item))
+                    {
+                        sa.ZlSer += item.bh + "/";
+                        sa.ZlSerName += item.name + "/";
+                    }
                     int indexA = zltcO.FindIndex(x => x.bh == item.bh);
                     if (indexA >= 0)
                     {
