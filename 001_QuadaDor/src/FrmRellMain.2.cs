@@ -112,12 +112,12 @@ namespace QuadaDor
                     //计算短信预约时间,
                     DateTime TimeDayEND = DateTime.Now;
                     // Shengrishijian counts days here, despite the variable name. The window runs
-                    // from today 00:00 to that many days ahead at 23:00.
+                    // from today 00:00 to that many days ahead at 23:59:59.
                     TimeDayEND = TimeDayEND.AddDays(fenzhong);
 
                     // Example: on day 10 with Shengrishijian 3, the window is day 10 00:00 to day
-                    // 13 23:00, matched below as MM-dd text.
-                    DateTime strTime = DateTime.Parse(TimeDayEND.ToString("yyyy-MM-dd 23:00:00"));
+                    // 13 23:59:59, matched below as MM-dd text.
+                    DateTime strTime = DateTime.Parse(TimeDayEND.ToString("yyyy-MM-dd 23:59:59"));
                     DateTime TimeDayBegin = DateTime.Now;
                     DateTime nlStart = DateTime.Parse(TimeDayBegin.ToString("yyyy-MM-dd 00:00:00"));
 
@@ -130,7 +130,7 @@ namespace QuadaDor
 
                     // Compares the last five characters of VipBirth as text, so birthdays must be
                     // stored ending in MM-dd.
-                    string strSqlVip = "right(VipBirth,5) between '" + strBeginMMdd + "'  and  '" + strEndMMdd + "'";
+                    string strSqlVip = string.CompareOrdinal(strBeginMMdd, strEndMMdd) <= 0 ? "right(VipBirth,5) between '" + strBeginMMdd + "'  and  '" + strEndMMdd + "'" : "(right(VipBirth,5) >= '" + strBeginMMdd + "' or right(VipBirth,5) <= '" + strEndMMdd + "')";
 
 
 
@@ -173,15 +173,15 @@ namespace QuadaDor
                     for (int i = 0; i < dtVip.Rows.Count; i++)
                     {
                         // Members already marked are skipped only if the mark time falls inside
-                        // the current window. An older mark, such as last year's, does not block
-                        // this year's message.
+                        // the current window, extended back by the lead days. An older mark,
+                        // such as last year's, does not block this year's message.
                         if ((dtVip.Rows[i]["Zidongfaduanxin"] != null) && !string.IsNullOrEmpty(dtVip.Rows[i]["Zidongfaduanxin"].ToString()))
                         {
                             if ((dtVip.Rows[i]["Zidongfashijian"] != null) &&
                                 (dtVip.Rows[i]["Zidongfashijian"].ToString() != ""))
                             {
                                 DateTime fashitime = DateTime.Parse(dtVip.Rows[i]["Zidongfashijian"].ToString());
-                                if ((fashitime >= nlStart) && (fashitime <= strTime))
+                                if ((fashitime >= nlStart.AddDays(-fenzhong)) && (fashitime <= strTime))
                                 {
                                     continue;
                                 }
@@ -542,29 +542,11 @@ namespace QuadaDor
             string strBeginMMdd = TimeDayBegin.ToString("MM-dd");
             string strEndMMdd = TimeDayEND.ToString("MM-dd");
 
-            string strSqlVip = "right(VipBirth,5) between '" + strBeginMMdd + "'  and  '" + strEndMMdd + "'";
+            string strSqlVip = string.CompareOrdinal(strBeginMMdd, strEndMMdd) <= 0 ? "right(VipBirth,5) between '" + strBeginMMdd + "'  and  '" + strEndMMdd + "'" : "(right(VipBirth,5) >= '" + strBeginMMdd + "' or right(VipBirth,5) <= '" + strEndMMdd + "')";
 
             //里出阳历的1和31号  所对的农历时间
-            string strNlStart = "";
-            string strNlEnd = "";
-            string str1 = (uf.GetLunarCalendar(TimeDayBegin).Trim());
-            string str2 = (uf.GetLunarCalendar(TimeDayEND).Trim());
-            if (str1.IndexOf("闰") != -1)
-            {
-                strNlStart = (Convert.ToDateTime(str1.Replace('闰', ' '))).ToString("MM-dd");
-            }
-            else
-            {
-                strNlStart = (Convert.ToDateTime(str1)).ToString("MM-dd");
-            }
-            if (str2.IndexOf("闰") != -1)
-            {
-                strNlEnd = (Convert.ToDateTime(str2.Replace('闰', ' '))).ToString("MM-dd");
-            }
-            else
-            {
-                strNlEnd = (Convert.ToDateTime(str2)).ToString("MM-dd");
-            }
+            string strNlStart = GetShiJian(TimeDayBegin).ToString("MM-dd");
+            string strNlEnd = GetShiJian(TimeDayEND).ToString("MM-dd");
 
             string strSqlLunar = "right(VipBirth,5) between '" + strNlStart + "'  and  '" + strNlEnd + "'";
 
