@@ -63,6 +63,25 @@ namespace QuadaDor
             return false;
         }
 
+        private void RestoreLocalSheiPinCard(string kahao)
+        {
+            VipInfo vipbll = new VipInfo();
+            MRMFMDL.VipInfo vipmodal = vipbll.GetModel(kahao);
+            if (vipmodal.KaType != "射频卡")
+            {
+                return;
+            }
+            ShePinCardModal shepinCard = new ShePinCardModal();
+            DcCardfei dc = new DcCardfei();
+            dc.InitIC();
+            dc.ReadCard(out shepinCard);
+            if (shepinCard.CardNums == kahao)
+            {
+                dc.WriteCard4Money((decimal.Parse(shepinCard.CardMoney) + decimal.Parse(txtMoney.Text)).ToString());
+            }
+            dc.ExitIC();
+        }
+
         /// <summary>
         /// 快捷消费
         /// </summary>
@@ -204,7 +223,7 @@ namespace QuadaDor
                 if (double.Parse(txtMoney.Text.Trim()) > 0)
                 {
                     // The chip is debited before the online update and the local record. If either
-                    // later step fails or returns, the card already holds the reduced balance.
+                    // later step fails, the amount is written back to the chip.
                     bool Success = UpdateLocalSheiPinCard(lblKaHao.Text);
                     if (!Success)
                     {
@@ -246,6 +265,7 @@ namespace QuadaDor
                     if (!isUpdated)
                     {
                         MessageBox.Show(msg);
+                        RestoreLocalSheiPinCard(lblKaHao.Text);
                         return;
                     }
                 }
@@ -326,6 +346,10 @@ namespace QuadaDor
                     ucXFXM.ShiFouChaZhao = true;
                     MessageBox.Show("消费成功！");
                     HuiYuanPrint(shortcut);
+                }
+                else
+                {
+                    RestoreLocalSheiPinCard(lblKaHao.Text);
                 }
                 #endregion
             }
