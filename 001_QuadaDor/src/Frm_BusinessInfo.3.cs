@@ -343,7 +343,7 @@ namespace QuadaDor
                 DGVvip.ClearSelection();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    if (!GetSaleNum.Contains(dr["SaleNum"].ToString()))
+                    if (!("," + GetSaleNum).Contains("," + QuoteSqlText(dr["SaleNum"].ToString()) + ","))
                     {
                         // Each sale number is quoted and followed by a comma, and one already
                         // found in the list is skipped. Rows S1, S2, S1 build 'S1','S2', here.
