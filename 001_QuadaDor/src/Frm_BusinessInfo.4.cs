@@ -69,7 +69,7 @@ namespace QuadaDor
                 createcardXianJin = MRMFDB.DbHelperSQL.GetValue("select sum(XianJinMoney) from VipInfo where CreateTime between #" + GetStart + "# and #" + GetEnd + "# and XianJinMoney <> 0 and XianJinMoney is not null and Dianma ='" + SqlText(Comment.DianDiama) + "'");
                 createcardYinLian = MRMFDB.DbHelperSQL.GetValue("select sum(YinLianMoney) from VipInfo where CreateTime between #" + GetStart + "# and #" + GetEnd + "# and YinLianMoney <> 0 and YinLianMoney is not null and Dianma ='" + SqlText(Comment.DianDiama) + "'");
                 createcardQuan = MRMFDB.DbHelperSQL.GetValue("select sum(QuanMoney) from VipInfo where CreateTime between #" + GetStart + "# and #" + GetEnd + "# and QuanMoney <> 0 and QuanMoney is not null and Dianma ='" + SqlText(Comment.DianDiama) + "'");
-                createcardQiTa = MRMFDB.DbHelperSQL.GetValue("select sum(QiTaMoney) from VipInfo where CreateTime between #" + GetStart + "# and #" + GetEnd + "# and QiTaMoney <> 0 and QiTaMoney is not null ");
+                createcardQiTa = MRMFDB.DbHelperSQL.GetValue("select sum(QiTaMoney) from VipInfo where CreateTime between #" + GetStart + "# and #" + GetEnd + "# and QiTaMoney <> 0 and QiTaMoney is not null and Dianma ='" + SqlText(Comment.DianDiama) + "'");
 
                 createcardxinjinWeiXin = MRMFDB.DbHelperSQL.GetValue("select sum(Fumoney) from FukuaiWay where xiaofeitime between #" + GetStart + "# and #" + GetEnd + "#  and Fromnali= '办卡' and Way='微信'");
                 createcardxinjinZhiFuBao = MRMFDB.DbHelperSQL.GetValue("select sum(Fumoney) from FukuaiWay where xiaofeitime between #" + GetStart + "# and #" + GetEnd + "#  and Fromnali= '办卡' and Way='支付宝'");
