@@ -863,7 +863,7 @@ namespace QuadaDor
             // 
             // vipTotalFact
             // 
-            this.vipTotalFact.DataPropertyName = "TotalShould";
+            this.vipTotalFact.DataPropertyName = "TotalFact";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.vipTotalFact.DefaultCellStyle = dataGridViewCellStyle7;
             this.vipTotalFact.HeaderText = "实付总额";
