@@ -460,7 +460,7 @@ namespace QuadaDor
             }
             else
             {
-                saleD = GetModel(tn, DSCans, 0);
+                saleD = DSCans.Tables[0].Rows.Count > 0 ? GetModel(tn, DSCans, 0) : GetModel(tn, dalgoods.GetList(1, " GoodsCode='" + EscapeSqlText(tn.Tag?.ToString()) + "'", ""), 0, true);
                 if (DSCans.Tables[0] != null && DSCans.Tables[0].Rows.Count > 0)
                 {
                     //说明走的是完整的信息
