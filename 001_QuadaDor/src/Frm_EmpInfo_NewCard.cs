@@ -160,7 +160,7 @@ namespace QuadaDor
                             // Each code is wrapped in its own slashes, as in "/A1//B2/", so the
                             // load step can match "/code/" against whole codes only.
                             ComLib.Otherselect = ComLib.Otherselect + "/" + dr.Cells["EmpCode"].Value.ToString() + "/";
-                            if (dr.Cells["InputProport"].Value == null)
+                            if (dr.Cells["InputProport"].Value == null || dr.Cells["InputProport"].Value.ToString() == "")
                             {
                                 // Returning here keeps the dialog open, with the results built
                                 // only up to this row.
@@ -235,10 +235,10 @@ namespace QuadaDor
                     dgvEmpInfo.BeginEdit(true); 
                 }
             }
-            else if (dgvEmpInfo.SelectedRows.Count > 0)
+            else if (e.ColumnIndex != 1 && dgvEmpInfo.SelectedRows.Count > 0)
             {
-                // Clicking any other cell in a row toggles its pick, read through
-                // EditedFormattedValue.
+                // Clicking any other cell in a row, apart from the check box itself, toggles its
+                // pick, read through EditedFormattedValue.
                 if ((bool)dgvEmpInfo.SelectedRows[0].Cells[1].EditedFormattedValue)
                     dgvEmpInfo.SelectedRows[0].Cells[1].Value = false;
                 else
