@@ -312,15 +312,15 @@ namespace QuadaDor
                 }
                 #endregion
 
-                // The index is kept so the same row can be selected again after rebinding, letting
-                // UpdateInfo read the edited values back.
-                int index = dgvMinorServers.SelectedRows[0].Index;
+                // The bound row is kept so the same row can be selected again after rebinding,
+                // letting UpdateInfo read the edited values back.
+                DataRow selRow = ((DataRowView)dgvMinorServers.SelectedRows[0].DataBoundItem).Row;
                 foreach (DataRow item in dtItems.Rows)
                 {
 
-                    // A grid row's position matches its dtItems row only while the grid shows
-                    // dtItems in the table's own order.
-                    if (dtItems.Rows.IndexOf(item) == index)
+                    // The grid row is matched to its dtItems row through its bound item, so the
+                    // grid's sort order does not matter.
+                    if (item == selRow)
                     {
                         if (rbtServers.Checked)
                         {
@@ -346,7 +346,11 @@ namespace QuadaDor
 
                 LoadDataDgvMinorServers();
                 dgvMinorServers.ClearSelection();
-                dgvMinorServers.Rows[index].Selected = true;
+                foreach (DataGridViewRow gr in dgvMinorServers.Rows)
+                {
+                    if (gr.DataBoundItem is DataRowView && ((DataRowView)gr.DataBoundItem).Row == selRow)
+                        gr.Selected = true;
+                }
                 UpdateInfo();
                 uf.ShowExclamation("修改成功！");
             }
