@@ -128,7 +128,7 @@ namespace Tests
             Assert.Equal("P2|CGP2", Value("select SuppCode+'|'+GoodsBuyNum from BuyCancel"));
         }
 
-        /// <summary>After a saved return of 2, counting G1 as 7 writes a detail row as it is typed; 保存 sets the stock to 7 and writes the sheet and a 库存盘点 change.</summary>
+        /// <summary>After a saved return of 2, counting G1 as 7 writes a detail row as it is typed; 保存 sets the stock to 7, writes the sheet and a 库存盘点 change, and starts the next sheet empty.</summary>
         [Fact]
         public void CountSetsStockToCountedAmount()
         {
@@ -152,6 +152,7 @@ namespace Tests
             Assert.Equal(7m, Stock("P1"));
             Assert.Equal("1", Value("select count(*) from StockInfo"));
             Assert.Equal("PD1|管理员", Value("select CheckNum+'|'+CreateName from CheckStockMain"));
+            Assert.Equal("0", Value("select count(*) from CheckStockDetail where CheckNum<>'PD1'"));
             Assert.Equal("G1|P1|库存盘点|-1|7|未上传", Value("select GoodsCode+'|'+BuyNum+'|'+ChangeNote+'|'+CStr(ChangeAmount)+'|'+CStr(CurrentAmount)+'|'+State from GoodsChange where ChangeNote='库存盘点'"));
         }
     }

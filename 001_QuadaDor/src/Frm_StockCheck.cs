@@ -229,7 +229,7 @@ namespace QuadaDor
                 dalcs.Add(mdlcs);
             }
 
-            if (int.Parse(DgvGoods[6, eindex].Value.ToString()) < 0)
+            if (decimal.Parse(DgvGoods[6, eindex].Value.ToString()) < 0)
             {
                 DgvGoods.CurrentRow.DefaultCellStyle.ForeColor = Color.Red;
             }
@@ -311,6 +311,7 @@ namespace QuadaDor
 
                             //修改库存信息
                             mdlstock.GoodsCode = mdlcs.GoodsCode;
+                            mdlstock.SuppName = mdlcs.SuppName;
                             // Stock is set to the counted quantity, not adjusted by the
                             // difference. A book count of 10 counted as 7 stores 7.
                             mdlstock.GoodsAmount = mdlchange.CurrentAmount;
@@ -350,7 +351,9 @@ namespace QuadaDor
                         btnQuery_Click(sender, e);   
                         DgvGoods.ClearSelection();
                         txtFact.Text = "";
+                        txtNote.TextChanged -= txtNote_TextChanged;
                         txtNote.Text = "";              
+                        txtNote.TextChanged += txtNote_TextChanged;
                         for (int i = 0; i < DgvGoods.Rows.Count; i++)
                         {
                             DgvGoods.Rows[i].Cells["CheckNote"].Value = "";
@@ -368,99 +371,105 @@ namespace QuadaDor
                         // no controls, leaving the form's shared fields to the UI thread.
                         ThreadPool.QueueUserWorkItem((d) =>
                         {
-
-                            MRMFDAL.BuyCancel dayc = new MRMFDAL.BuyCancel();
-                            DataTable dtchanngejin = dayc.GetListByView("State='未上传'").Tables[0];
-                            List<Wangluoset.Webvip.GoodStock> dylistgoodsin = new List<Wangluoset.Webvip.GoodStock>();
-                            List<int> strChangeidchanggein = new List<int>();
-                            for (int i9 = 0; i9 < dtchanngejin.Rows.Count; i9++)
+                            try
                             {
-                                DataRow dr = dtchanngejin.Rows[i9];
-
-                                // GoodsAmount must parse as a whole number here because the
-                                // service model takes an int.
-                                Wangluoset.Webvip.GoodStock mdlresultchangeout = new Wangluoset.Webvip.GoodStock()
+                                MRMFDAL.BuyCancel dayc = new MRMFDAL.BuyCancel();
+                                DataTable dtchanngejin = dayc.GetListByView("State='未上传'").Tables[0];
+                                List<Wangluoset.Webvip.GoodStock> dylistgoodsin = new List<Wangluoset.Webvip.GoodStock>();
+                                List<int> strChangeidchanggein = new List<int>();
+                                for (int i9 = 0; i9 < dtchanngejin.Rows.Count; i9++)
                                 {
-                                    Dianma = Comment.DianDiama,
-                                    Dianming = Comment.DianMing,
-                                    GoodCode = dr["GoodsCode"].ToString(),
-                                    GoodsAmount = int.Parse(dr["GoodsAmount"].ToString()),
-                                    GoodsName = dr["GoodsName"].ToString(),
-                                    GoodsSpel = dr["GoodsSpell"].ToString(),
-                                    Luming = Comment.LuMing,
-                                    Remark = "",
-                                    SalePrice = decimal.Parse(dr["SalePrice"].ToString()),
-                                    SortCode = dr["SortCode"].ToString(),
-                                    SortName = dr["SortName"].ToString(),
-                                    State = "未上传",
-                                    SuppCode = dr["SuppCode"].ToString(),
-                                    SuppName = dr["SuppName"].ToString(),
+                                    DataRow dr = dtchanngejin.Rows[i9];
 
-                                };
-                                dylistgoodsin.Add(mdlresultchangeout);
-                                strChangeidchanggein.Add(int.Parse(dr["ID"].ToString()));
-                            }
-                            string strMsg = "上传失败！";
-                            // Rows are flagged as uploaded only when the service reports success.
-                            // Otherwise they stay "未上传" and are sent again on the next save.
-                            bool boolsavein = wanghelper.Shangchuankucun(dylistgoodsin, out strMsg);
-                            if (boolsavein)
-                            {
-                                //修改上传标志
-                                if (strChangeidchanggein.Count > 0)
+                                    // GoodsAmount must parse as a whole number here because the
+                                    // service model takes an int.
+                                    Wangluoset.Webvip.GoodStock mdlresultchangeout = new Wangluoset.Webvip.GoodStock()
+                                    {
+                                        Dianma = Comment.DianDiama,
+                                        Dianming = Comment.DianMing,
+                                        GoodCode = dr["GoodsCode"].ToString(),
+                                        GoodsAmount = int.Parse(dr["GoodsAmount"].ToString()),
+                                        GoodsName = dr["GoodsName"].ToString(),
+                                        GoodsSpel = dr["GoodsSpell"].ToString(),
+                                        Luming = Comment.LuMing,
+                                        Remark = "",
+                                        SalePrice = decimal.Parse(dr["SalePrice"].ToString()),
+                                        SortCode = dr["SortCode"].ToString(),
+                                        SortName = dr["SortName"].ToString(),
+                                        State = "未上传",
+                                        SuppCode = dr["SuppCode"].ToString(),
+                                        SuppName = dr["SuppName"].ToString(),
+
+                                    };
+                                    dylistgoodsin.Add(mdlresultchangeout);
+                                    strChangeidchanggein.Add(int.Parse(dr["ID"].ToString()));
+                                }
+                                string strMsg = "上传失败！";
+                                // Rows are flagged as uploaded only when the service reports success.
+                                // Otherwise they stay "未上传" and are sent again on the next save.
+                                bool boolsavein = wanghelper.Shangchuankucun(dylistgoodsin, out strMsg);
+                                if (boolsavein)
                                 {
-                                    MRMFDAL.StockInfo daS = new MRMFDAL.StockInfo();
-                                    daS.Updatyishangchuan(strChangeidchanggein);
+                                    //修改上传标志
+                                    if (strChangeidchanggein.Count > 0)
+                                    {
+                                        MRMFDAL.StockInfo daS = new MRMFDAL.StockInfo();
+                                        daS.Updatyishangchuan(strChangeidchanggein);
+                                    }
+                                }
+                                MRMFDAL.GoodsChange gychage = new MRMFDAL.GoodsChange();
+                                DataTable dtchagnegoods = gychage.GetList("State = '未上传'").Tables[0];
+                                List<Wangluoset.Webvip.GoodsChange> dylistgoodschagne = new List<Wangluoset.Webvip.GoodsChange>();
+                                List<int> strChangeidchagne = new List<int>();
+                                for (int i9 = 0; i9 < dtchagnegoods.Rows.Count; i9++)
+                                {
+                                    DataRow dr = dtchagnegoods.Rows[i9];
+                                    // ChangeAmount and CurrentAmount must also parse as whole numbers.
+                                    // DanId carries the local change-log ID.
+                                    Wangluoset.Webvip.GoodsChange mdlresultchangeout = new Wangluoset.Webvip.GoodsChange()
+                                    {
+                                        Dianma = Comment.DianDiama,
+                                        Dianming = Comment.DianMing,
+                                        Luming = Comment.LuMing,
+                                        Note = dr["Note"].ToString(),
+                                        BuyNum = dr["BuyNum"].ToString(),
+                                        ChangeAmount = int.Parse(dr["ChangeAmount"].ToString()),
+                                        ChangeNote = dr["ChangeNote"].ToString(),
+                                        CreateID = dr["CreateID"].ToString(),
+                                        CreateName = dr["CreateName"].ToString(),
+                                        CreateTime = DateTime.Parse(dr["CreateTime"].ToString()),
+                                        CurrentAmount = int.Parse(dr["CurrentAmount"].ToString()),
+                                        DanId = int.Parse(dr["ID"].ToString()),
+                                        GoodsCode = dr["GoodsCode"].ToString()
+                                    };
+                                    // Goods and sort names come from the view by goods code. With no
+                                    // match, both are left unset on the uploaded record.
+                                    DataTable tablenamesort = dayc.GetListByView("GoodsCode='" + mdlresultchangeout.GoodsCode.Replace("'", "''") + "'").Tables[0];
+                                    if (tablenamesort != null && tablenamesort.Rows.Count > 0)
+                                    {
+                                        mdlresultchangeout.GoodsName = tablenamesort.Rows[0]["GoodsName"].ToString();
+                                        mdlresultchangeout.SortName = tablenamesort.Rows[0]["SortName"].ToString();
+
+                                    }
+                                    dylistgoodschagne.Add(mdlresultchangeout);
+                                    strChangeidchagne.Add(int.Parse(dr["ID"].ToString()));
+                                }
+                                // strMsg is overwritten by this call. The result of the stock upload
+                                // above does not stop the change-log upload.
+                                bool bool2 = wanghelper.Shangchuanchange(dylistgoodschagne, out strMsg);
+                                if (bool2)
+                                {
+                                    //修改上传标志
+                                    if (strChangeidchagne.Count > 0)
+                                    {
+                                        MRMFDAL.GoodsChange gych = new MRMFDAL.GoodsChange();
+                                        gych.Updatyishangchuan(strChangeidchagne);
+                                    }
                                 }
                             }
-                            MRMFDAL.GoodsChange gychage = new MRMFDAL.GoodsChange();
-                            DataTable dtchagnegoods = gychage.GetList("State = '未上传'").Tables[0];
-                            List<Wangluoset.Webvip.GoodsChange> dylistgoodschagne = new List<Wangluoset.Webvip.GoodsChange>();
-                            List<int> strChangeidchagne = new List<int>();
-                            for (int i9 = 0; i9 < dtchagnegoods.Rows.Count; i9++)
+                            catch (Exception)
                             {
-                                DataRow dr = dtchagnegoods.Rows[i9];
-                                // ChangeAmount and CurrentAmount must also parse as whole numbers.
-                                // DanId carries the local change-log ID.
-                                Wangluoset.Webvip.GoodsChange mdlresultchangeout = new Wangluoset.Webvip.GoodsChange()
-                                {
-                                    Dianma = Comment.DianDiama,
-                                    Dianming = Comment.DianMing,
-                                    Luming = Comment.LuMing,
-                                    Note = dr["Note"].ToString(),
-                                    BuyNum = dr["BuyNum"].ToString(),
-                                    ChangeAmount = int.Parse(dr["ChangeAmount"].ToString()),
-                                    ChangeNote = dr["ChangeNote"].ToString(),
-                                    CreateID = dr["CreateID"].ToString(),
-                                    CreateName = dr["CreateName"].ToString(),
-                                    CreateTime = DateTime.Parse(dr["CreateTime"].ToString()),
-                                    CurrentAmount = int.Parse(dr["CurrentAmount"].ToString()),
-                                    DanId = int.Parse(dr["ID"].ToString()),
-                                    GoodsCode = dr["GoodsCode"].ToString()
-                                };
-                                // Goods and sort names come from the view by goods code. With no
-                                // match, both are left unset on the uploaded record.
-                                DataTable tablenamesort = dayc.GetListByView("GoodsCode='" + mdlresultchangeout.GoodsCode.Replace("'", "''") + "'").Tables[0];
-                                if (tablenamesort != null && tablenamesort.Rows.Count > 0)
-                                {
-                                    mdlresultchangeout.GoodsName = tablenamesort.Rows[0]["GoodsName"].ToString();
-                                    mdlresultchangeout.SortName = tablenamesort.Rows[0]["SortName"].ToString();
-
-                                }
-                                dylistgoodschagne.Add(mdlresultchangeout);
-                                strChangeidchagne.Add(int.Parse(dr["ID"].ToString()));
-                            }
-                            // strMsg is overwritten by this call. The result of the stock upload
-                            // above does not stop the change-log upload.
-                            bool bool2 = wanghelper.Shangchuanchange(dylistgoodschagne, out strMsg);
-                            if (bool2)
-                            {
-                                //修改上传标志
-                                if (strChangeidchagne.Count > 0)
-                                {
-                                    MRMFDAL.GoodsChange gych = new MRMFDAL.GoodsChange();
-                                    gych.Updatyishangchuan(strChangeidchagne);
-                                }
+                                // Rows not flagged as uploaded are sent again on the next save.
                             }
                         });
                     }
@@ -516,6 +525,8 @@ namespace QuadaDor
             }
             else
             {
+                if (rowindex < 0 || rowindex >= DgvGoods.Rows.Count)
+                    return;
                 if (txtFact.Text.Trim()=="")
                 {
                     // Clearing the box resets the counted cell to the book quantity.
@@ -553,7 +564,7 @@ namespace QuadaDor
 
         private void txtNote_TextChanged(object sender, EventArgs e)
         {
-            if (rowindex == -1)
+            if (rowindex < 0 || rowindex >= DgvGoods.Rows.Count)
                 return;
             if (DgvGoods.Rows.Count > 0)
             {            
