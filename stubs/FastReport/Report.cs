@@ -37,13 +37,6 @@ namespace FastReport
             this.data[name] = data;
         }
 
-        /// <summary>
-        /// The report designer: there is no designer on this machine, so it shows nothing.
-        /// </summary>
-        public void Design()
-        {
-        }
-
         public void Print()
         {
             StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + Path.GetFileName(fileName) + "</title></head><body>\n<p>" + Path.GetFileName(fileName) + "</p>\n");

@@ -36,7 +36,6 @@ namespace MidaLix.MiFastReport
             rpt.Load(path);
             rpt.RegisterData(list, "BanCard");
 
-            rpt.Design();
             rpt.PrintSettings.ShowDialog = false;
             for (int i = 0; i < fenshu; i++)
             {
