@@ -139,8 +139,11 @@ namespace QuadaDor.UserConJiezhang
                 //第一个商品类
                 btnshangpin1.Tag = dtl.Rows[0]["SortCode"].ToString();
                 btnshangpin1.Text = dtl.Rows[0]["SortName"].ToString();
-                btnshangpin2.Tag = dtl.Rows[1]["SortCode"].ToString();
-                btnshangpin2.Text = dtl.Rows[1]["SortName"].ToString();
+                if (dtl.Rows.Count > 1)
+                {
+                    btnshangpin2.Tag = dtl.Rows[1]["SortCode"].ToString();
+                    btnshangpin2.Text = dtl.Rows[1]["SortName"].ToString();
+                }
             }
             //绑定服务
            
@@ -153,12 +156,21 @@ namespace QuadaDor.UserConJiezhang
                 //第一个服务类
                 btn1.Tag = dt.Rows[0]["SortCode"].ToString();
                 btn1.Text = dt.Rows[0]["SortName"].ToString();
-                btn2.Tag = dt.Rows[1]["SortCode"].ToString();
-                btn2.Text = dt.Rows[1]["SortName"].ToString();
-                btn3.Tag = dt.Rows[2]["SortCode"].ToString();
-                btn3.Text = dt.Rows[2]["SortName"].ToString();
-                btn4.Tag = dt.Rows[3]["SortCode"].ToString();
-                btn4.Text = dt.Rows[3]["SortName"].ToString();
+                if (dt.Rows.Count > 1)
+                {
+                    btn2.Tag = dt.Rows[1]["SortCode"].ToString();
+                    btn2.Text = dt.Rows[1]["SortName"].ToString();
+                }
+                if (dt.Rows.Count > 2)
+                {
+                    btn3.Tag = dt.Rows[2]["SortCode"].ToString();
+                    btn3.Text = dt.Rows[2]["SortName"].ToString();
+                }
+                if (dt.Rows.Count > 3)
+                {
+                    btn4.Tag = dt.Rows[3]["SortCode"].ToString();
+                    btn4.Text = dt.Rows[3]["SortName"].ToString();
+                }
             }
         }
         /// <summary>
