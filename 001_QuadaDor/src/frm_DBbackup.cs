@@ -223,6 +223,16 @@ namespace QuadaDor
                     // The E copy is skipped while DataHuanYuan is set.
                     if (!DataHuanYuan)
                     {
+                        string oldFile = olddb;
+                        string newFile =  @"E:\1+1软件备份\" + "MRMF80_" + "DBbak.mdb";
+                        string tmpFile = Path.Combine(Path.GetTempPath(), "MRMF80_" + Guid.NewGuid().ToString("N") + ".mdb");
+                        bool blsta = uf.BackupAccess(oldFile, tmpFile);
+                        if (!blsta)
+                        {
+                            if (File.Exists(tmpFile)) File.Delete(tmpFile);
+                            throw new Exception("E盘备份失败！");
+                        }
+
                         if (!Directory.Exists(@"E:\1+1软件备份"))
                         {
                             Directory.CreateDirectory(@"E:\1+1软件备份"); //执行此方法可以新建文件夹
@@ -233,14 +243,7 @@ namespace QuadaDor
                              Directory.Delete(@"E:\1+1软件备份", true);
                              Directory.CreateDirectory(@"E:\1+1软件备份"); //执行此方法可以新建文件夹
                         }
-                      
-                        string oldFile = olddb;
-                        string newFile =  @"E:\1+1软件备份\" + "MRMF80_" + "DBbak.mdb";
-                        bool blsta = uf.BackupAccess(oldFile, newFile);
-                        if (!blsta)
-                        {
-                            throw new Exception("E盘备份失败！");
-                        }
+                        File.Move(tmpFile, newFile);
 
 
                     }
