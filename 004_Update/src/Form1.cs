@@ -404,9 +404,9 @@ namespace Update
                     }
                 }
             }
-            // Every member gets TiXFS=1 and TiXTS=30, and any values already stored are
-            // overwritten on each run.
-            strSql = "update VipInfo set TiXFS=1,TiXTS=30";
+            // Members without reminder settings get TiXFS=1 and TiXTS=30, and values already
+            // stored are kept when the upgrade is run again.
+            strSql = "update VipInfo set TiXFS=1,TiXTS=30 where TiXFS is null";
             try
             {
                 DbHelperSQL.ExecuteSql(strSql);
