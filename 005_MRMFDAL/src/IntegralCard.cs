@@ -22,7 +22,7 @@ namespace MRMFDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from IntegralCard");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
