@@ -87,9 +87,9 @@ namespace Tests
             int other = dal.Add(card);
             card = dal.GetModel(id);
             Assert.Equal(("套餐", 300m, 2m, 1), (card.CardName, card.CreateMoney, card.PackageNote, card.Remark));
-            card.ServeRebate = 9m;
+            card.ServeRebate = 9m; card.TiCjsfs = 1;
             Assert.True(dal.Update(card));
-            Assert.Equal(9m, dal.GetModel(id).ServeRebate);
+            Assert.Equal((9m, 1), (dal.GetModel(id).ServeRebate, dal.GetModel(id).TiCjsfs));
 
             card.CardName = "新套餐";
             card.PackageItemss = new List<MRMFMDL.PackageItems>

@@ -301,6 +301,7 @@ namespace MRMFDAL
             {
                 strSql.Append("Remark= null ,");
             }
+            strSql.Append("TiCjsfs=" + model.TiCjsfs + " ,");
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
             strSql.Append(" where ID=" + model.ID + "");
