@@ -157,7 +157,7 @@ namespace MRMFDAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from PackageItems  ");
             strSql.Append(" where ID=" + ID + "");
-            int rowsAffected = DbHelperSQL.ExecuteSql(strSql.ToString());
+            int rowsAffected = DbHelperOleDb.ExecuteSql(strSql.ToString());
             if (rowsAffected > 0)
             {
                 return true;
