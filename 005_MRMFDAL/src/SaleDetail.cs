@@ -29,7 +29,7 @@ namespace MRMFDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from SaleDetail");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -764,7 +764,10 @@ namespace MRMFDAL
 				model.DetailNum = ds.Tables[0].Rows[0]["DetailNum"].ToString();
 				model.ItemsCode = ds.Tables[0].Rows[0]["ItemsCode"].ToString();
 				model.ItemsName = ds.Tables[0].Rows[0]["ItemsName"].ToString();
-				model.TotalDeduct = decimal.Parse(ds.Tables[0].Rows[0]["TotalDeduct"].ToString());
+				if (ds.Tables[0].Rows[0]["TotalDeduct"].ToString() != "")
+				{
+					model.TotalDeduct = decimal.Parse(ds.Tables[0].Rows[0]["TotalDeduct"].ToString());
+				}
 				if (ds.Tables[0].Rows[0]["SalePrice"].ToString() != "")
 				{
 					model.SalePrice = decimal.Parse(ds.Tables[0].Rows[0]["SalePrice"].ToString());
@@ -1003,6 +1006,10 @@ namespace MRMFDAL
             if (saleNum.Trim() != "")
             {
                 strSql.Append(" where saleNum='" + SqlText(saleNum.Trim()) + "'");
+            }
+            else
+            {
+                strSql.Append(" where saleNum=''");
             }
             int rows = DbHelperSQL.ExecuteSql(strSql.ToString());
             if (rows > 0)
