@@ -159,12 +159,12 @@ namespace Tests
         public void ServeInfoRoundTripPiliangAddAndRename()
         {
             var dal = new MRMFDAL.ServeInfo();
-            Assert.Equal(1, dal.Add(new MRMFMDL.ServeInfo { ServeSort = "01", ServeCode = "S1", ServeName = "洗发", ServePrice = 30m, SfDeduct = 3m, XzDeduct = 1.5m, Costing = 5m, CreateTime = Day }));
+            Assert.Equal(1, dal.Add(new MRMFMDL.ServeInfo { ServeSort = "01", ServeCode = "S1", ServeName = "洗发", ServePrice = 30m, SfDeduct = 3m, XzDeduct = 1.5m, Costing = 5m, ServeNote = "温水", CreateTime = Day }));
             MRMFMDL.ServeInfo s = dal.GetModel("S1");
             Assert.Equal((30m, 1.5m, 5m, Day), (s.ServePrice, s.XzDeduct, s.Costing, s.CreateTime));
             s.ServeName = "精洗"; s.ServePrice = 35m;
             Assert.True(dal.Update(s));
-            Assert.Equal(("精洗", 35m, "01"), (dal.GetModel(s.ID).ServeName, dal.GetModel(s.ID).ServePrice, dal.GetModel(s.ID).ServeSort));
+            Assert.Equal(("精洗", 35m, "01", "温水"), (dal.GetModel(s.ID).ServeName, dal.GetModel(s.ID).ServePrice, dal.GetModel(s.ID).ServeSort, dal.GetModel(s.ID).ServeNote));
 
             Assert.True(dal.PiliangAdd(new List<MRMFMDL.ServeInfo>
             {

@@ -32,7 +32,7 @@ namespace MRMFDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from ServeInfo");
-            strSql.Append(" where ");
+            strSql.Append(" where 1=1 ");
             return DbHelperSQL.Exists(strSql.ToString());
         }
 
@@ -74,7 +74,7 @@ namespace MRMFDAL
                 filedSql.Append("CreateID,");
                 valueSql.Append("'" + SqlText(model.CreateID) + "',");
             }
-            if (model.ServePrice.ToString() != null)
+            if (model.ServePrice != null)
             {
                 filedSql.Append("ServePrice,");
                 valueSql.Append(model.ServePrice.ToString() + ",");
@@ -435,6 +435,7 @@ namespace MRMFDAL
                         decimal.Parse(ds.Tables[0].Rows[0]["XzDeduct"].ToString
                                           ());
                 }
+                model.ServeNote = ds.Tables[0].Rows[0]["ServeNote"].ToString();
 
                 if (ds.Tables[0].Rows[0]["SfSelected"].ToString() != "")
                 {
@@ -531,6 +532,7 @@ namespace MRMFDAL
             model.ServeCode = dr["ServeCode"].ToString();
             model.ServeSpell = dr["ServeSpell"].ToString();
             model.ServeName = dr["ServeName"].ToString();
+            model.ServeNote = dr["ServeNote"].ToString();
             if (dr["ServePrice"].ToString() != "")
             {
                 model.ServePrice = decimal.Parse(dr["ServePrice"].ToString());
@@ -643,6 +645,7 @@ namespace MRMFDAL
                         decimal.Parse(ds.Tables[0].Rows[0]["XzDeduct"].ToString
                                           ());
                 }
+                model.ServeNote = ds.Tables[0].Rows[0]["ServeNote"].ToString();
 
 
                 if (ds.Tables[0].Rows[0]["SfSelected"].ToString() != "")
@@ -839,7 +842,7 @@ namespace MRMFDAL
                     filedSql.Append("CreateID,");
                     valueSql.Append("'" + SqlText(model.CreateID) + "',");
                 }
-                if (model.ServePrice.ToString() != null)
+                if (model.ServePrice != null)
                 {
                     filedSql.Append("ServePrice,");
                     valueSql.Append(model.ServePrice.ToString() + ",");
