@@ -29,7 +29,7 @@ namespace MRMFDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from VipDuiHuanJiFen");
-            strSql.Append(" where ");
+            strSql.Append(" where 1=1");
 
             return DbHelperSQL.Exists(strSql.ToString());
         }
