@@ -170,8 +170,8 @@ create table XiaoFeiXiangMu (ID AUTOINCREMENT primary key, XiangMuTitle text(255
 
 create table Zidongfaduanxin (ID AUTOINCREMENT primary key, Shengrishijian int, Shengrizidong text(255), Shengricontent memo, Yuyieshijian int, Yuyuezidong text(255), Yuyuecontent memo, Remark text(255));
 
--- Failed WeChat pushes kept for the resend menu (FrmRellMain.4.cs: H_WeChatPush and
--- H_WeChatPushBll.Insert, the model class is still missing). Columns as the code sets them.
+-- Failed WeChat pushes kept for the resend menu (FrmRellMain.QuickCheckout.cs: H_WeChatPush and
+-- H_WeChatPushBll.Insert). Columns as the code sets them.
 create table H_WeChatPush (ID AUTOINCREMENT primary key, statesss int, Code text(255), Pwd text(255), CardType text(255), CardNum text(255), JinE text(255), Mobile text(255), NCardNum text(255), DianH text(255));
 
 -- Views (the saved queries of the Access file).

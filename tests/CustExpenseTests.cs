@@ -168,7 +168,7 @@ namespace Tests
             Assert.Equal(9m, D("select GoodsAmount from StockInfo where GoodsCode='G1'"));
             Assert.Equal("消费|银联|8001|张三", Value("select Fromnali+'|'+Way+'|'+Kahao+'|'+xingming from FukuaiWay"));
             Assert.Equal(10m, D("select Fumoney from FukuaiWay"));
-            // What the business accounts read for today (Frm_BusinessInfo.4.cs InitialTreeview).
+            // What the business accounts read for today (Frm_BusinessInfo.Tree.cs InitialTreeview).
             string day = "#" + DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00# and #" + DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59#";
             Assert.Equal("230", Value("select sum(TotalFact) from V_SaleMain_detail where ItemsCode='G1' and CreateTime between " + day));
             Assert.Equal("200", Value("select sum(CardPay) from SaleMain where CreateTime between " + day + " and VipCode not in (select VipCode from VipInfo where CardType='计次卡')"));

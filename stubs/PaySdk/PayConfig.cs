@@ -1,5 +1,5 @@
 // STAND-IN for the configuration classes of the WeChat Pay and Alipay SDKs, which no package
-// registry here serves: only the settings the main window assigns (FrmRellMain.2.cs InitZhifu).
+// registry here serves: only the settings the main window assigns (FrmRellMain.Loading.cs InitZhifu).
 namespace WxPayAPI
 {
     /// <summary>
