@@ -585,94 +585,99 @@ namespace QuadaDor
                     {
                         Wangluohelper wanghelper = new Wangluohelper();
                         // This runs on a pool thread after the save. The surrounding try/catch
-                        // covers only the queuing, and an unhandled exception on a pool thread
-                        // ends the process.
+                        // covers only the queuing, so the work item catches its own exceptions.
                         System.Threading.ThreadPool.QueueUserWorkItem(delegate (object s)
                         {
-                            // Every stock row still marked 未上传 is sent, not only this slip's
-                            // goods.
-                            DataTable dt = dalcancel.GetListByView("State='未上传'").Tables[0];
-                            List<Wangluoset.Webvip.GoodStock> listGs = new List<Wangluoset.Webvip.GoodStock>();
-                            List<int> listid = new List<int>();
-                            for (int i = 0; i < dt.Rows.Count; i++)
+                            try
                             {
-                                DataRow dr = dt.Rows[i];
-                                // GoodsAmount and SalePrice are parsed strictly, so a blank or
-                                // fractional amount throws here.
-                                Wangluoset.Webvip.GoodStock gs = new Wangluoset.Webvip.GoodStock()
+                                // Every stock row still marked 未上传 is sent, not only this slip's
+                                // goods.
+                                DataTable dt = dalcancel.GetListByView("State='未上传'").Tables[0];
+                                List<Wangluoset.Webvip.GoodStock> listGs = new List<Wangluoset.Webvip.GoodStock>();
+                                List<int> listid = new List<int>();
+                                for (int i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    Dianma = Comment.DianDiama,
-                                    Dianming = Comment.DianMing,
-                                    GoodCode = dr["GoodsCode"].ToString(),
-                                    GoodsAmount = int.Parse(dr["GoodsAmount"].ToString()),
-                                    GoodsName = dr["GoodsName"].ToString(),
-                                    GoodsSpel = dr["GoodsSpell"].ToString(),
-                                    Luming = Comment.LuMing,
-                                    Remark = "",
-                                    SalePrice = decimal.Parse(dr["SalePrice"].ToString()),
-                                    SortCode = dr["SortCode"].ToString(),
-                                    SortName = dr["SortName"].ToString(),
-                                    State = "未上传",
-                                    SuppCode = dr["SuppCode"].ToString(),
-                                    SuppName = dr["SuppName"].ToString()
-                                };
-                                listGs.Add(gs);
-                                listid.Add(int.Parse(dr["ID"].ToString()));
-                            }
-                            string msg = "上传失败！";
-                            bool suc = wanghelper.Shangchuankucun(listGs, out msg);
-                            // Rows are marked only when the call succeeds and something was sent.
-                            // On failure they stay 未上传 and are picked up again by the next save.
-                            if (suc && listid.Count > 0)
-                            {
-                                MRMFDAL.StockInfo dalgoods = new MRMFDAL.StockInfo();
-                                dalgoods.Updatyishangchuan(listid);
-                            }
-                            #region  修改记录表c出库
-                            MRMFDAL.GoodsChange dalgoodschage = new MRMFDAL.GoodsChange();
-                            DataTable dtchange = dalgoodschage.GetList("State = '未上传'").Tables[0];
-                            List<Wangluoset.Webvip.GoodsChange> li_goods = new List<Wangluoset.Webvip.GoodsChange>();
-                            List<int> idli = new List<int>();
-                            for (int i = 0; i < dtchange.Rows.Count; i++)
-                            {
-                                DataRow dr = dtchange.Rows[i];
-                                Wangluoset.Webvip.GoodsChange goodsTochange = new Wangluoset.Webvip.GoodsChange()
-                                {
-                                    Dianma = Comment.DianDiama,
-                                    Dianming = Comment.DianMing,
-                                    Luming = Comment.LuMing,
-                                    Note = dr["Note"].ToString(),
-                                    BuyNum = dr["BuyNum"].ToString(),
-                                    ChangeAmount = int.Parse(dr["ChangeAmount"].ToString()),
-                                    ChangeNote = dr["ChangeNote"].ToString(),
-                                    CreateID = dr["CreateID"].ToString(),
-                                    CreateName = dr["CreateName"].ToString(),
-                                    CreateTime = DateTime.Parse(dr["CreateTime"].ToString()),
-                                    CurrentAmount = int.Parse(dr["CurrentAmount"].ToString()),
-                                    DanId = int.Parse(dr["ID"].ToString()),
-                                    GoodsCode = dr["GoodsCode"].ToString()
-                                };
-                                // Name and sort are filled from the first row for this goods code.
-                                // With no match they stay unset.
-                                DataTable syvalue = dalcancel.GetListByView("GoodsCode='" + SqlText(goodsTochange.GoodsCode) + "'").Tables[0];
-                                if (syvalue != null && syvalue.Rows.Count > 0)
-                                {
-                                    goodsTochange.GoodsName = syvalue.Rows[0]["GoodsName"].ToString();
-                                    goodsTochange.SortName = syvalue.Rows[0]["SortName"].ToString();
+                                    DataRow dr = dt.Rows[i];
+                                    // GoodsAmount and SalePrice are parsed strictly, so a blank or
+                                    // fractional amount throws here.
+                                    Wangluoset.Webvip.GoodStock gs = new Wangluoset.Webvip.GoodStock()
+                                    {
+                                        Dianma = Comment.DianDiama,
+                                        Dianming = Comment.DianMing,
+                                        GoodCode = dr["GoodsCode"].ToString(),
+                                        GoodsAmount = int.Parse(dr["GoodsAmount"].ToString()),
+                                        GoodsName = dr["GoodsName"].ToString(),
+                                        GoodsSpel = dr["GoodsSpell"].ToString(),
+                                        Luming = Comment.LuMing,
+                                        Remark = "",
+                                        SalePrice = decimal.Parse(dr["SalePrice"].ToString()),
+                                        SortCode = dr["SortCode"].ToString(),
+                                        SortName = dr["SortName"].ToString(),
+                                        State = "未上传",
+                                        SuppCode = dr["SuppCode"].ToString(),
+                                        SuppName = dr["SuppName"].ToString()
+                                    };
+                                    listGs.Add(gs);
+                                    listid.Add(int.Parse(dr["ID"].ToString()));
                                 }
-                                li_goods.Add(goodsTochange);
-                                idli.Add(int.Parse(dr["ID"].ToString()));
+                                string msg = "上传失败！";
+                                bool suc = wanghelper.Shangchuankucun(listGs, out msg);
+                                // Rows are marked only when the call succeeds and something was sent.
+                                // On failure they stay 未上传 and are picked up again by the next save.
+                                if (suc && listid.Count > 0)
+                                {
+                                    MRMFDAL.StockInfo dalgoods = new MRMFDAL.StockInfo();
+                                    dalgoods.Updatyishangchuan(listid);
+                                }
+                                #region  修改记录表c出库
+                                MRMFDAL.GoodsChange dalgoodschage = new MRMFDAL.GoodsChange();
+                                DataTable dtchange = dalgoodschage.GetList("State = '未上传'").Tables[0];
+                                List<Wangluoset.Webvip.GoodsChange> li_goods = new List<Wangluoset.Webvip.GoodsChange>();
+                                List<int> idli = new List<int>();
+                                for (int i = 0; i < dtchange.Rows.Count; i++)
+                                {
+                                    DataRow dr = dtchange.Rows[i];
+                                    Wangluoset.Webvip.GoodsChange goodsTochange = new Wangluoset.Webvip.GoodsChange()
+                                    {
+                                        Dianma = Comment.DianDiama,
+                                        Dianming = Comment.DianMing,
+                                        Luming = Comment.LuMing,
+                                        Note = dr["Note"].ToString(),
+                                        BuyNum = dr["BuyNum"].ToString(),
+                                        ChangeAmount = int.Parse(dr["ChangeAmount"].ToString()),
+                                        ChangeNote = dr["ChangeNote"].ToString(),
+                                        CreateID = dr["CreateID"].ToString(),
+                                        CreateName = dr["CreateName"].ToString(),
+                                        CreateTime = DateTime.Parse(dr["CreateTime"].ToString()),
+                                        CurrentAmount = int.Parse(dr["CurrentAmount"].ToString()),
+                                        DanId = int.Parse(dr["ID"].ToString()),
+                                        GoodsCode = dr["GoodsCode"].ToString()
+                                    };
+                                    // Name and sort are filled from the first row for this goods code.
+                                    // With no match they stay unset.
+                                    DataTable syvalue = dalcancel.GetListByView("GoodsCode='" + SqlText(goodsTochange.GoodsCode) + "'").Tables[0];
+                                    if (syvalue != null && syvalue.Rows.Count > 0)
+                                    {
+                                        goodsTochange.GoodsName = syvalue.Rows[0]["GoodsName"].ToString();
+                                        goodsTochange.SortName = syvalue.Rows[0]["SortName"].ToString();
+                                    }
+                                    li_goods.Add(goodsTochange);
+                                    idli.Add(int.Parse(dr["ID"].ToString()));
+                                }
+                                // The change records are sent whether or not the stock upload
+                                // succeeded.
+                                suc = wanghelper.Shangchuanchange(li_goods, out msg);
+                                if (suc && idli.Count > 0)
+                                {
+                                    MRMFDAL.GoodsChange falg2values = new MRMFDAL.GoodsChange();
+                                    falg2values.Updatyishangchuan(idli);
+                                }
+                                #endregion
                             }
-                            // The change records are sent whether or not the stock upload
-                            // succeeded.
-                            suc = wanghelper.Shangchuanchange(li_goods, out msg);
-                            if (suc && idli.Count > 0)
+                            catch (Exception)
                             {
-                                MRMFDAL.GoodsChange falg2values = new MRMFDAL.GoodsChange();
-                                falg2values.Updatyishangchuan(idli);
+                                // Rows not flagged as uploaded are sent again on the next save.
                             }
-                            #endregion
-
                         });
                     }
                     #endregion
