@@ -75,16 +75,22 @@ namespace Tests
             form.Close();
         }
 
-        /// <summary>A line's 20 of commission for 001 is settled half to 002: both day rows show 10 and the line leaves the list.</summary>
-        [Fact]
-        public void SettlementMovesCommissionAndMarksTheLine()
+        /// <summary>
+        /// Sale XF001 has a line whose 20 of commission is shared evenly by people (codes as "001/002/"), each with that share
+        /// in today's day row. The line is settled in FrmHeS after edit; the list shows it before and not after.
+        /// </summary>
+        static void Settle(string people, string names, Action<Form> edit)
         {
             DateTime time = DateTime.Today.AddHours(10);
             DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('001', '张三')");
             DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('002', '李四')");
             DbHelperSQL.ExecuteSql("insert into SaleMain (SaleNum, CreateTime) values ('XF001', ?)", time);
-            DbHelperSQL.ExecuteSql("insert into SaleDetail (SaleNum, ItemsName, SaleAmount, ShouldMoney, AppointPerson, AppointName, SfDeduct, ZlDeduct) values ('XF001', '剪发', 1, 100, '001/', '张三/', 20, 0)");
-            DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values ('001', 20, 20, ?)", time);
+            DbHelperSQL.ExecuteSql("insert into SaleDetail (SaleNum, ItemsName, SaleAmount, ShouldMoney, AppointPerson, AppointName, SfDeduct, ZlDeduct) values ('XF001', '剪发', 1, 100, ?, ?, 20, 0)", people, names);
+            string[] codes = people.TrimEnd('/').Split('/');
+            foreach (string code in codes)
+            {
+                DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values (?, ?, ?, ?)", code, 20m / codes.Length, 20m / codes.Length, time);
+            }
             var list = new FrmHeSList();
             list.Show();
             var grid = (DataGridView)Find(list, "dgvSale");
@@ -94,48 +100,43 @@ namespace Tests
             {
                 if (done || !(dlg is FrmHeS)) return;
                 done = true;
-                ((ComboBox)Find(dlg, "cmbYg1")).SelectedValue = "002";
-                Click(dlg, "btnAddSf");
-                Find(dlg, "sf001").Text = "10";
-                Find(dlg, "sf002").Text = "10";
+                edit(dlg);
                 dlg.BeginInvoke((Action)(() => Click(dlg, "button1")));
             };
             Ui.Run(() => Click(list, "btnHeS"));
             Assert.Equal(new[] { "提成核算只运行保存一次，请确认无误后在进行保存，是否继续？", "保存成功！" }, Ui.Messages);
+            Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
+            list.Close();
+        }
+
+        /// <summary>A line's 20 of commission for 001 is settled half to 002: both day rows show 10 and the line leaves the list.</summary>
+        [Fact]
+        public void SettlementMovesCommissionAndMarksTheLine()
+        {
+            Settle("001/", "张三/", dlg =>
+            {
+                ((ComboBox)Find(dlg, "cmbYg1")).SelectedValue = "002";
+                Click(dlg, "btnAddSf");
+                Find(dlg, "sf001").Text = "10";
+                Find(dlg, "sf002").Text = "10";
+            });
             Assert.Equal("10|10", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='001'"));
             Assert.Equal("10|10", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='002'"));
             Assert.Equal("1|001/002/|20", Value("select CStr(IsHeS) + '|' + AppointPerson + '|' + CStr(SfDeduct) from SaleDetail"));
-            Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
-            list.Close();
         }
 
         /// <summary>Of a line's 20 split 10 and 10, 001 is removed and 002 given all 20: 001's day row loses its 10.</summary>
         [Fact]
         public void SettlementTakesTheShareOfARemovedPerson()
         {
-            DateTime time = DateTime.Today.AddHours(10);
-            DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('001', '张三')");
-            DbHelperSQL.ExecuteSql("insert into EmpInfo (EmpCode, EmpName) values ('002', '李四')");
-            DbHelperSQL.ExecuteSql("insert into SaleMain (SaleNum, CreateTime) values ('XF001', ?)", time);
-            DbHelperSQL.ExecuteSql("insert into SaleDetail (SaleNum, ItemsName, SaleAmount, ShouldMoney, AppointPerson, AppointName, SfDeduct, ZlDeduct) values ('XF001', '剪发', 1, 100, '001/002/', '张三/李四/', 20, 0)");
-            DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values ('001', 10, 10, ?)", time);
-            DbHelperSQL.ExecuteSql("insert into EmpDeduct (EmpCode, TotalDeduct, XfDeductMoney, CreateTime) values ('002', 10, 10, ?)", time);
-            var list = new FrmHeSList();
-            list.Show();
-            bool done = false;
-            Ui.OnDialog = dlg =>
+            Settle("001/002/", "张三/李四/", dlg =>
             {
-                if (done || !(dlg is FrmHeS)) return;
-                done = true;
                 Find(dlg, "gbShiftc").Controls.OfType<Button>().Single(b => (string)b.Tag == "sf001").PerformClick();
                 Find(dlg, "sf002").Text = "20";
-                dlg.BeginInvoke((Action)(() => Click(dlg, "button1")));
-            };
-            Ui.Run(() => Click(list, "btnHeS"));
+            });
             Assert.Equal("0|0", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='001'"));
             Assert.Equal("20|20", Value("select CStr(TotalDeduct) + '|' + CStr(XfDeductMoney) from EmpDeduct where EmpCode='002'"));
             Assert.Equal("002/|20", Value("select AppointPerson + '|' + CStr(SfDeduct) from SaleDetail"));
-            list.Close();
         }
     }
 }
