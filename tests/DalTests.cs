@@ -137,11 +137,14 @@ namespace Tests
             Assert.Equal(1, dal.Add(new MRMFMDL.SaleDetail { SaleNum = "XS1", DetailNum = "1", ItemsCode = "S1", ItemsName = "洗发", SalePrice = 30m, SaleAmount = 2m, ShouldMoney = 60m, CardNum = "C1", SfDeduct = 6m, IsZhiDingSf = 1 }));
             dal.Add(new MRMFMDL.SaleDetail { SaleNum = "XS1", DetailNum = "2", ItemsCode = "G1", ItemsName = "护发素" });
             dal.Add(new MRMFMDL.SaleDetail { SaleNum = "XS2", DetailNum = "3", ItemsCode = "G1", ItemsName = "护发素" });
+            DbHelperSQL.ExecuteSql("update SaleDetail set IsHeS=1, HeSYuanG='001', HeSDate=? where DetailNum='1'", DateTime.Today);
             MRMFMDL.SaleDetail d = dal.GetModel(IdOf(dal.GetList(1, "SaleNum='XS1'", "DetailNum")));
             Assert.Equal(("1", 60m, 0m, 6m, 1), (d.DetailNum, d.ShouldMoney, d.TotalDeduct, d.SfDeduct, d.IsZhiDingSf));
             d.ItemsRebate = 9m; d.ShouldMoney = 54m;
             Assert.True(dal.Update(d));
             Assert.Equal((54m, 9m), (dal.GetModel(d.ID).ShouldMoney, dal.GetModel(d.ID).ItemsRebate));
+            // The settlement of the line stays.
+            Assert.Equal(((int?)1, "001", (DateTime?)DateTime.Today), (dal.GetModel(d.ID).IsHeS, dal.GetModel(d.ID).HeSYuanG, dal.GetModel(d.ID).HeSDate));
             Assert.True(dal.Update("C1", "C2"));
             Assert.Equal("C2", dal.GetModel(d.ID).CardNum);
 

@@ -105,6 +105,41 @@ namespace Tests
             Assert.Equal("0", Value("select count(*) from BuyCancel"));
         }
 
+        /// <summary>修改 on a clicked line refuses a quantity of 0 and writes a fractional stock rounded, e.g. 10.5 − 3 = 7.5 as 8.</summary>
+        [Fact]
+        public void EditRefusesZeroAndRoundsFractionalStock()
+        {
+            DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=10.5");
+            Ui.Run(delegate
+            {
+                Frm_BuyCancel frm = ReturnLine(2);
+                frm.DgvGoods.Rows[0].Selected = true;
+                Call(frm, "DgvGoods_CellMouseClick", frm.DgvGoods, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                frm.nudAmount.Value = 0;
+                Find<Button>(frm, "btnUpdate").PerformClick();
+                frm.nudAmount.Value = 3;
+                Find<Button>(frm, "btnUpdate").PerformClick();
+                frm.Dispose();
+            });
+            Assert.Equal(new[] { "请输入要退商品的数量！", "所选信息修改成功！" }, Ui.Messages);
+            Assert.Equal(8m, Stock("P1"));
+            Assert.Equal("3", Value("select CStr(CancelAmount) from BuyCancel"));
+        }
+
+        /// <summary>With no employees the screen still opens, and a blank stock amount counts as none on hand.</summary>
+        [Fact]
+        public void OpensWithoutEmployeesAndReadsBlankStockAsNone()
+        {
+            DbHelperSQL.ExecuteSql("delete from EmpInfo");
+            DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=null");
+            Ui.Run(delegate
+            {
+                ReturnLine(2).Dispose();
+            });
+            Assert.Contains("添加失败！---退货数量 高于此商品的采购数量！", Ui.Messages);
+            Assert.Equal("0", Value("select count(*) from BuyCancel"));
+        }
+
         /// <summary>With purchases from two suppliers the picker opens; the record chosen there decides whose stock is returned.</summary>
         [Fact]
         public void SeveralPurchasesArePickedFrom()

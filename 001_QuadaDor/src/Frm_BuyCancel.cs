@@ -56,9 +56,11 @@ namespace QuadaDor
         {
             BindTree();
             InitInfo();
-            // Setting index 0 throws ArgumentOutOfRangeException if no employees were bound,
-            // because InitInfo binds only when rows exist.
-            cmbBuyer.SelectedIndex = 0;
+            // InitInfo binds the employees only when rows exist, so with none there is no index 0.
+            if (cmbBuyer.Items.Count > 0)
+            {
+                cmbBuyer.SelectedIndex = 0;
+            }
             dqlib.SetIme(this);
         }
 
@@ -412,6 +414,12 @@ namespace QuadaDor
                 cmbName.Focus();
                 return;
             }
+            if (nudAmount.Value == 0)
+            {
+                dqlib.ShowExclamation("请输入要退商品的数量！");
+                nudAmount.Focus();
+                return;
+            }
             // On edit, only the increase over the line's original quantity is checked against
             // stock on hand, e.g. old 3, new 5, stock 7 gives 2 ≤ 7 and passes. A decrease always
             // passes.
@@ -443,7 +451,7 @@ namespace QuadaDor
                 }
                 // Convert.ToInt32 rounds a fractional amount to the nearest integer, halves to
                 // even, before it is written as the absolute stock.
-                UpdateStock(1, Convert.ToInt32(GetAmount));
+                UpdateStock(1, Convert.ToInt32(decimal.Parse(GetAmount)));
 
                 nudAmount.Value = 0;
                 nudMoney.Value = 0;
@@ -723,7 +731,7 @@ namespace QuadaDor
                 GetSuppCode = ds.Tables[0].Rows[0]["SuppCode"].ToString();
                 DataSet ds1 = dalstock.GetList("GoodsCode='" + SqlText(ds.Tables[0].Rows[0]["GoodsCode"].ToString().Trim()) + "' and SuppName='" + SqlText(this.GetSuppCode.Trim()) + "'");
 
-                if (ds1.Tables[0].Rows.Count > 0)
+                if (ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["GoodsAmount"].ToString() != "")
                 {
                     this.GetAmount = ds1.Tables[0].Rows[0]["GoodsAmount"].ToString();
                 }
@@ -843,7 +851,7 @@ namespace QuadaDor
             nudMoney.Value = decimal.Parse(mdlcancel.CancelMoney.ToString());
             // The unit price is recovered as money divided by quantity, so it can differ from the
             // purchase price after rounding, e.g. 37.0 / 3 shows 12.333… rather than 12.35.
-            // Quantity is nonzero for lines added here, because CheckData rejects 0.
+            // Quantity is nonzero, because CheckData and update both reject 0.
             txtPrice.Text = (nudMoney.Value / nudAmount.Value).ToString();
             // The line's original quantity. Update uses it to work out the difference and delete
             // adds it back to stock, so a row must be clicked before either action.

@@ -892,6 +892,18 @@ namespace MRMFDAL
 				model.ZlSerName = ds.Tables[0].Rows[0]["zlSerName"].ToString();
 				model.XzCode = ds.Tables[0].Rows[0]["XzCode"].ToString();
 				model.XzName = ds.Tables[0].Rows[0]["XzName"].ToString();
+				if (ds.Tables[0].Rows[0]["IsHeS"].ToString() != "")
+				{
+					model.IsHeS = int.Parse(ds.Tables[0].Rows[0]["IsHeS"].ToString());
+				}
+				if (ds.Tables[0].Rows[0]["HeSDate"].ToString() != "")
+				{
+					model.HeSDate = DateTime.Parse(ds.Tables[0].Rows[0]["HeSDate"].ToString());
+				}
+				if (ds.Tables[0].Rows[0]["HeSYuanG"].ToString() != "")
+				{
+					model.HeSYuanG = ds.Tables[0].Rows[0]["HeSYuanG"].ToString();
+				}
 				return model;
 			}
 			else
